@@ -507,6 +507,124 @@ namespace Vyvojove_prostredi_FENVENO
 			return poradiprvku;
 		}
 		/// <summary>
+		/// Inverse of vypocetpolesouboru: reads the file image in polenacitanehosouboru back into
+		/// promene. Only the first delkasouboru bytes are read; a value whose bytes lie past them
+		/// (a shorter file) keeps what it held before the load.
+		/// </summary>
+		public static void nacitanisouboru()
+			{
+			int poradiprvku=0;
+			int i;
+			int j;
+			for (i=0;i<32;i++)
+					{
+					promene.menunadpisy.nadpisy[i,0]=nactitext(ref poradiprvku,24,promene.menunadpisy.nadpisy[i,0]);
+					promene.menunadpisy.nadpisy[i,1]=nactitext(ref poradiprvku,24,promene.menunadpisy.nadpisy[i,1]);
+					promene.menunadpisy.nadpisyatribut[i]=nactibyte(ref poradiprvku,promene.menunadpisy.nadpisyatribut[i]);
+					}
+			for (i=0;i<200;i++)
+					{
+					promene.menuprvky.prvky[i]=nactitext(ref poradiprvku,24,promene.menuprvky.prvky[i]);
+					promene.menuprvky.atributnadpisy[i]=nactibyte(ref poradiprvku,promene.menuprvky.atributnadpisy[i]);
+					promene.menuprvky.datovaadresa[i]=nactibyte(ref poradiprvku,promene.menuprvky.datovaadresa[i]);
+					promene.menuprvky.odrazenikurzoru[i]=nactibyte(ref poradiprvku,promene.menuprvky.odrazenikurzoru[i]);
+					promene.menuprvky.typzobrazeni[i]=nactibyte(ref poradiprvku,promene.menuprvky.typzobrazeni[i]);
+					promene.menuprvky.minimum[i]=nactislovo(ref poradiprvku,promene.menuprvky.minimum[i]);
+					promene.menuprvky.maximum[i]=nactislovo(ref poradiprvku,promene.menuprvky.maximum[i]);
+					}
+			for (i=0;i<30;i++)
+					{
+					promene.menuchyby.textchyby[i,0]=nactitext(ref poradiprvku,24,promene.menuchyby.textchyby[i,0]);
+					promene.menuchyby.textchyby[i,1]=nactitext(ref poradiprvku,24,promene.menuchyby.textchyby[i,1]);
+					}
+			for (i=0;i<30;i++) promene.menuchyby.datachyby[i]=nactibyte(ref poradiprvku,promene.menuchyby.datachyby[i]);
+			for (i=0;i<30;i++) promene.menuchyby.atributchyby[i]=nactibyte(ref poradiprvku,promene.menuchyby.atributchyby[i]);
+			promene.data.pocetmodulu=nactibyte(ref poradiprvku,promene.data.pocetmodulu);
+			for (i=0;i<83;i++)
+					{
+					promene.data.nazev[i]=nactitext(ref poradiprvku,24,promene.data.nazev[i]);
+					promene.data.vstupy_konfigurace[i]=nactibyte(ref poradiprvku,promene.data.vstupy_konfigurace[i]);
+					promene.data.vstupy_minimum[i]=nactislovo(ref poradiprvku,promene.data.vstupy_minimum[i]);
+					promene.data.vstupy_maximum[i]=nactislovo(ref poradiprvku,promene.data.vstupy_maximum[i]);
+					}
+			for (i=0;i<59;i++)
+					{
+					promene.data.nazev[i+83]=nactitext(ref poradiprvku,24,promene.data.nazev[i+83]);
+					// Bit 7 is the negation, the low bits the configuration.
+					int vystup=nactibyte(ref poradiprvku,promene.data.vystupy_konfigurace[i] | promene.data.vystupy_negace[i]<<7);
+					promene.data.vystupy_konfigurace[i]=vystup & 0x7f;
+					promene.data.vystupy_negace[i]=vystup>>7;
+					}
+			for (i=0;i<110;i++) promene.data.nazev[i+142]=nactitext(ref poradiprvku,24,promene.data.nazev[i+142]);
+			for (i=0;i<400;i++)
+					{
+					promene.obekty.nazev[i]=nactitext(ref poradiprvku,24,promene.obekty.nazev[i]);
+					promene.obekty.cisloobektu[i]=nactibyte(ref poradiprvku,promene.obekty.cisloobektu[i]);
+					for (j=0;j<20;j++) promene.obekty.parametryobektu[i,j]=(byte)nactibyte(ref poradiprvku,promene.obekty.parametryobektu[i,j]);
+					}
+			for (i=0;i<200;i++) promene.simulace.nastavovanehodnoty[i]=nactislovo(ref poradiprvku,promene.simulace.nastavovanehodnoty[i]);
+			for (i=0;i<260;i++) promene.simulace.promene[i]=nactislovo(ref poradiprvku,promene.simulace.promene[i]);
+			for (i=0;i<44;i++) promene.data.ProvozniHodiny[i]=nactitext(ref poradiprvku,24,promene.data.ProvozniHodiny[i]);
+			if (poradiprvku+4<=promene.delkasouboru)
+					{
+					promene.EkonomikSerioveCislo=(uint)(nactislovo(ref poradiprvku,0)<<16 | nactislovo(ref poradiprvku,0));
+					}
+			else poradiprvku+=4;
+			for (i=0;i<69;i++) promene.menuPelvovex.PolePelvovex[i]=(byte)nactibyte(ref poradiprvku,promene.menuPelvovex.PolePelvovex[i]);
+			// The chart settings are stored low byte first.
+			for (i=0;i<20;i++)
+					{
+					promene.ZobrazeniMerenychDat.VybraneBarvyGrafu[i]=nactiLE(ref poradiprvku,4,promene.ZobrazeniMerenychDat.VybraneBarvyGrafu[i]);
+					promene.ZobrazeniMerenychDat.VybraneVelicinyGrafu[i]=nactiLE(ref poradiprvku,2,promene.ZobrazeniMerenychDat.VybraneVelicinyGrafu[i]);
+					}
+			promene.ZobrazeniMerenychDat.CestaProUkladaniDat=nactitext(ref poradiprvku,100,promene.ZobrazeniMerenychDat.CestaProUkladaniDat);
+			promene.ZobrazeniMerenychDat.AutomatRucne=nactibyte(ref poradiprvku,promene.ZobrazeniMerenychDat.AutomatRucne);
+			promene.ZobrazeniMerenychDat.Ymin=nactiLE(ref poradiprvku,2,promene.ZobrazeniMerenychDat.Ymin);
+			promene.ZobrazeniMerenychDat.Ymax=nactiLE(ref poradiprvku,2,promene.ZobrazeniMerenychDat.Ymax);
+			promene.ZobrazeniMerenychDat.Zvyrazneni=nactibyte(ref poradiprvku,promene.ZobrazeniMerenychDat.Zvyrazneni);
+			for (i=0;i<200;i++)
+					{
+					for (j=0;j<20;j++) promene.Terminal.Tabulka[i,j]=nactibyte(ref poradiprvku,promene.Terminal.Tabulka[i,j]);
+					}
+			}
+		/// <summary>
+		/// Reads a text slot of the file image: the display's codes back to characters, the
+		/// padding (32) after the text dropped. Past delkasouboru the old value stays.
+		/// </summary>
+		static string nactitext(ref int pozice, int delka, string puvodni)
+			{
+			int zacatek=pozice;
+			pozice+=delka;
+			if (pozice>promene.delkasouboru) return puvodni;
+			int konec=pozice;
+			while (konec>zacatek && promene.polenacitanehosouboru[konec-1]==32) konec--;
+			string text="";
+			for (int k=zacatek;k<konec;k++) text=text+prepoctimojiascii(promene.polenacitanehosouboru[k]);
+			return text;
+			}
+		static int nactibyte(ref int pozice, int puvodni)
+			{
+			pozice++;
+			if (pozice>promene.delkasouboru) return puvodni;
+			return promene.polenacitanehosouboru[pozice-1];
+			}
+		/// <summary>A 16-bit value stored high byte first.</summary>
+		static int nactislovo(ref int pozice, int puvodni)
+			{
+			pozice+=2;
+			if (pozice>promene.delkasouboru) return puvodni;
+			return promene.polenacitanehosouboru[pozice-2]<<8 | promene.polenacitanehosouboru[pozice-1];
+			}
+		/// <summary>A value of delka bytes stored low byte first.</summary>
+		static int nactiLE(ref int pozice, int delka, int puvodni)
+			{
+			pozice+=delka;
+			if (pozice>promene.delkasouboru) return puvodni;
+			int hodnota=0;
+			for (int k=1;k<=delka;k++) hodnota=hodnota<<8 | promene.polenacitanehosouboru[pozice-k];
+			return hodnota;
+			}
+		/// <summary>
 		/// Converts a string into the display's codes in the static CharArray. Always returns 0.
 		/// The result is read from CharArray, not from the return value. A null string throws at
 		/// ToCharArray.
