@@ -39,6 +39,7 @@ namespace Vyvojove_prostredi_FENVENO
 		public ToolStripMenuItem nadpisyMenuToolStripMenuItem;
 		public ToolStripMenuItem zobrazitToolStripMenuItem;
 		private ToolStripMenuItem konecToolStripMenuItem;
+		private ToolStripMenuItem zobrazitKonfiguraciToolStripMenuItem;
 		private ToolStripMenuItem uložitKonfiguraciToolStripMenuItem;
 		public ToolStripMenuItem nahrátKonfiguraciToolStripMenuItem;
 		public ToolStripMenuItem nováKonfiguraceToolStripMenuItem;
@@ -923,6 +924,7 @@ namespace Vyvojove_prostredi_FENVENO
 			this.nahrátKonfiguraciToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.uložitKonfiguraciToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.konecToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.zobrazitKonfiguraciToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.výměnaDatMeziOknyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.zobrazitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.nadpisyMenuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -964,6 +966,7 @@ namespace Vyvojove_prostredi_FENVENO
 			this.nováKonfiguraceToolStripMenuItem,
 			this.nahrátKonfiguraciToolStripMenuItem,
 			this.uložitKonfiguraciToolStripMenuItem,
+			this.zobrazitKonfiguraciToolStripMenuItem,
 			this.konecToolStripMenuItem,
 			this.výměnaDatMeziOknyToolStripMenuItem});
 			this.souborToolStripMenuItem.Name = "souborToolStripMenuItem";
@@ -974,7 +977,6 @@ namespace Vyvojove_prostredi_FENVENO
 			// nováKonfiguraceToolStripMenuItem
 			// 
 			this.nováKonfiguraceToolStripMenuItem.AccessibleRole = System.Windows.Forms.AccessibleRole.ToolTip;
-			this.nováKonfiguraceToolStripMenuItem.Enabled = false;
 			this.nováKonfiguraceToolStripMenuItem.Name = "nováKonfiguraceToolStripMenuItem";
 			this.nováKonfiguraceToolStripMenuItem.Size = new System.Drawing.Size(254, 22);
 			this.nováKonfiguraceToolStripMenuItem.Text = "Nová konfigurace";
@@ -993,6 +995,13 @@ namespace Vyvojove_prostredi_FENVENO
 			this.uložitKonfiguraciToolStripMenuItem.Size = new System.Drawing.Size(254, 22);
 			this.uložitKonfiguraciToolStripMenuItem.Text = "Uložit konfiguraci";
 			this.uložitKonfiguraciToolStripMenuItem.Click += new System.EventHandler(this.UložitKonfiguraciToolStripMenuItemClick);
+			// 
+			// zobrazitKonfiguraciToolStripMenuItem
+			// 
+			this.zobrazitKonfiguraciToolStripMenuItem.Name = "zobrazitKonfiguraciToolStripMenuItem";
+			this.zobrazitKonfiguraciToolStripMenuItem.Size = new System.Drawing.Size(254, 22);
+			this.zobrazitKonfiguraciToolStripMenuItem.Text = "Zobrazit konfiguraci";
+			this.zobrazitKonfiguraciToolStripMenuItem.Click += new System.EventHandler(this.ZobrazitKonfiguraciToolStripMenuItemClick);
 			// 
 			// konecToolStripMenuItem
 			// 
@@ -1018,7 +1027,6 @@ namespace Vyvojove_prostredi_FENVENO
 			this.chybováHlášeníToolStripMenuItem,
 			this.simulaceToolStripMenuItem,
 			this.terminálPřiřazeníPrvkůToolStripMenuItem});
-			this.zobrazitToolStripMenuItem.Enabled = false;
 			this.zobrazitToolStripMenuItem.Name = "zobrazitToolStripMenuItem";
 			this.zobrazitToolStripMenuItem.Size = new System.Drawing.Size(45, 20);
 			this.zobrazitToolStripMenuItem.Text = "Menu";
@@ -1064,7 +1072,6 @@ namespace Vyvojove_prostredi_FENVENO
 			this.přiřazeníPortůToolStripMenuItem,
 			this.tvorbaAlgoritmuDefiniceObjektůToolStripMenuItem,
 			this.simulaceAlgoritmuToolStripMenuItem});
-			this.algoritmusToolStripMenuItem.Enabled = false;
 			this.algoritmusToolStripMenuItem.Name = "algoritmusToolStripMenuItem";
 			this.algoritmusToolStripMenuItem.Size = new System.Drawing.Size(69, 20);
 			this.algoritmusToolStripMenuItem.Text = "Algoritmus";
@@ -1110,7 +1117,6 @@ namespace Vyvojove_prostredi_FENVENO
 			// 
 			// převodníTabulkaProPelvovexToolStripMenuItem
 			// 
-			this.převodníTabulkaProPelvovexToolStripMenuItem.Enabled = false;
 			this.převodníTabulkaProPelvovexToolStripMenuItem.Name = "převodníTabulkaProPelvovexToolStripMenuItem";
 			this.převodníTabulkaProPelvovexToolStripMenuItem.Size = new System.Drawing.Size(223, 22);
 			this.převodníTabulkaProPelvovexToolStripMenuItem.Text = "Převodní tabulka pro Pelvovex";
