@@ -655,17 +655,16 @@ namespace Vyvojove_prostredi_FENVENO
                                                     textBox3.Text = "Ukládám data do souboru: " + promene.ZobrazeniMerenychDat.CestaProUkladaniDat + "\\" + datum + "\\" + cas + "";
                                                     try
                                                     {
-                                                        System.IO.Directory.CreateDirectory(promene.ZobrazeniMerenychDat.CestaProUkladaniDat + "\\" + datum);
-                                                        // This changes the process working directory. The
-                                                        // relative file name below, and the relative
-                                                        // "PoziceOken.xml" in Dispose, then resolve against
-                                                        // this data folder.
-                                                        Directory.SetCurrentDirectory(promene.ZobrazeniMerenychDat.CestaProUkladaniDat + "\\" + datum);
+                                                        // The record goes to the full path of the data folder,
+                                                        // so the working directory (and the relative
+                                                        // "PoziceOken.xml" of every window) stays unchanged.
+                                                        string slozka = Path.GetFullPath(promene.ZobrazeniMerenychDat.CestaProUkladaniDat + "\\" + datum);
+                                                        System.IO.Directory.CreateDirectory(slozka);
                                                         FileStream zapis;
                                                         // OpenWrite plus the seek to the end appends 1024
                                                         // bytes per record, so records with the same time
                                                         // text accumulate in one file.
-                                                        zapis = File.OpenWrite(cas);
+                                                        zapis = File.OpenWrite(slozka + "\\" + cas);
                                                         BinaryWriter w = new BinaryWriter(zapis);
                                                         w.Seek(0, SeekOrigin.End);
                                                         for (int iii = 0; iii < 1024; iii++)
@@ -1093,8 +1092,8 @@ namespace Vyvojove_prostredi_FENVENO
                 string statickacesta = "USB"; ;
                 XmlDocument loadxmldoc = new XmlDocument();
                 loadxmldoc.XmlResolver = null;
-                // Relative path, so after a data download this resolves in the last data folder,
-                // not the start-up folder.
+                // Relative path, resolved in the working directory, which a data download leaves
+                // unchanged.
                 loadxmldoc.Load("PoziceOken.xml");
                 XmlNode nod_cil, nod_loadxmldoc = loadxmldoc.DocumentElement;
                 //Prenos parametru do zmen globalce

@@ -20,12 +20,12 @@ namespace LibUsbDotNet.Usb
 		public UsbDeviceInfo Info { get; }
 		public List<object> ActiveEndpoints { get; } = new List<object>();
 		public bool IsOpen { get; private set; }
-		internal readonly SimulovanaJednotka Jednotka;
+		private readonly SimulovanaJednotka jednotka;
 
-		public UsbDevice(UsbDeviceInfo info, SimulovanaJednotka jednotka)
+		internal UsbDevice(UsbDeviceInfo info, SimulovanaJednotka jednotka)
 		{
 			Info = info;
-			Jednotka = jednotka;
+			this.jednotka = jednotka;
 		}
 
 		public void Open() { IsOpen = true; }
@@ -33,15 +33,16 @@ namespace LibUsbDotNet.Usb
 		public int SetConfiguration(int konfigurace) { return 0; }
 		public int ClaimInterface(int rozhrani) { return 0; }
 		public int ReleaseInterface(int rozhrani) { return 0; }
-		public UsbEndpointReader OpenBulkEndpointReader(ReadEndpoints ep) { return new UsbEndpointReader(Jednotka); }
-		public UsbEndpointWriter OpenBulkEndpointWriter(WriteEndpoints ep) { return new UsbEndpointWriter(Jednotka); }
+		public UsbEndpointReader OpenBulkEndpointReader(ReadEndpoints ep) { return new UsbEndpointReader(jednotka); }
+		public UsbEndpointWriter OpenBulkEndpointWriter(WriteEndpoints ep) { return new UsbEndpointWriter(jednotka); }
 	}
 
 	/// <summary>Endpoint 2: the unit's replies.</summary>
 	public class UsbEndpointReader : IDisposable
 	{
 		private readonly SimulovanaJednotka jednotka;
-		public event EventHandler<DataReceivedArgs> DataReceived;
+		/// <summary>Never raised: the window reads synchronously.</summary>
+		public event EventHandler<DataReceivedArgs> DataReceived { add { } remove { } }
 		public bool DataReceivedEnabled { get; set; }
 
 		internal UsbEndpointReader(SimulovanaJednotka jednotka) { this.jednotka = jednotka; }
@@ -49,7 +50,7 @@ namespace LibUsbDotNet.Usb
 		/// <summary>Returns at once: the pending reply, or 0 bytes with the buffer untouched.</summary>
 		public int Read(byte[] buffer, int timeout) { return jednotka.Odpoved(buffer); }
 
-		public void Dispose() { DataReceived = null; }
+		public void Dispose() { }
 	}
 
 	/// <summary>Endpoint 1: packets to the unit.</summary>

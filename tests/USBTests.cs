@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using LibUsbDotNet.Main;
+using Xunit;
+using Vyvojove_prostredi_FENVENO;
+
+namespace Vyvojove_prostredi_FENVENO.Tests
+{
+	/// <summary>The USB window with the simulated unit: each command runs in one Timer1Tick.</summary>
+	public class USBTests
+	{
+		static SimulovanaJednotka jednotka = SimulovanaJednotka.Jednotka;
+
+		/// <summary>Opens the window; its first tick finds and opens the unit.</summary>
+		static myUSB Otevri()
+		{
+			myUSB okno = new myUSB();
+			okno.Show();
+			Pomocnik.Zavolej(okno, "Timer1Tick");
+			return okno;
+		}
+
+		static void Prikaz(myUSB okno, string tlacitko)
+		{
+			Pomocnik.Zavolej(okno, tlacitko);
+			Pomocnik.Zavolej(okno, "Timer1Tick");
+		}
+
+		[Fact]
+		public void CasovyProgramZapsanySeNacteStejny()
+		{
+			Pomocnik.Start();
+			byte[,,,] h = promene.CasovyProgram.CasovyProgramHodnoty;
+			int[,,] n = promene.CasovyProgram.nastavovanehodnoty;
+			// Program 199, day 6 is left out: the window never sends its last 60 bytes.
+			for (int p = 0; p < 200; p++)
+				for (int d = 0; d < 7; d++)
+					for (int r = 0; r < 10; r++)
+					{
+						if (p == 199 && d == 6) continue;
+						for (int f = 0; f < 4; f++) h[p, d, r, f] = (byte)((p + 3 * d + 7 * r + f) % 100);
+						n[p, d, r] = (p * 331 + d * 17 + r) % 65536;
+					}
+			myUSB okno = Otevri();
+			Prikaz(okno, "Button4Click");
+			var hodnoty = (byte[,,,])h.Clone();
+			var nastavene = (int[,,])n.Clone();
+			Array.Clear(h, 0, h.Length);
+			Array.Clear(n, 0, n.Length);
+			Prikaz(okno, "Button11Click");
+			okno.Dispose();
+			Assert.Equal(nastavene, promene.CasovyProgram.nastavovanehodnoty);
+			Assert.Equal(hodnoty, promene.CasovyProgram.CasovyProgramHodnoty);
+		}
+
+		[Fact]
+		public void AlgoritmusAProvozniHodinyJdouDoJednotky()
+		{
+			Pomocnik.Start();
+			promene.menunadpisy.nadpisy[3, 0] = "Teplota kotle";
+			promene.Terminal.Tabulka[199, 19] = 201;
+			int nulovani = jednotka.PocetNulovani;
+			myUSB okno = Otevri();
+			Prikaz(okno, "Button1Click");
+			Prikaz(okno, "Button2Click");
+			okno.Dispose();
+			Assert.Equal(promene.USBpolesouboru, jednotka.Algoritmus);
+			Assert.Equal(nulovani + 1, jednotka.PocetNulovani);
+		}
+
+		[Fact]
+		public void StazenaDataJsouVeSlozkachDnu()
+		{
+			Pomocnik.Start();
+			string slozka = Path.GetFullPath("data"), cwd = Directory.GetCurrentDirectory();
+			if (Directory.Exists(slozka)) Directory.Delete(slozka, true);
+			myUSB okno = Otevri();
+			Pomocnik.Pole<DateTimePicker>(okno, "dateTimePicker1").Value = new DateTime(2024, 2, 28);
+			Pomocnik.Pole<DateTimePicker>(okno, "dateTimePicker2").Value = new DateTime(2024, 2, 29);
+			Prikaz(okno, "Button3Click");
+			Assert.Equal(cwd, Directory.GetCurrentDirectory());
+			okno.Dispose();
+			// 144 records a day, one file per hour.
+			foreach (string den in new[] { "2024-02-28", "2024-02-29" })
+			{
+				Assert.Equal(24, Directory.GetFiles(Path.Combine(slozka, den)).Length);
+				Assert.Equal(6 * 1024, new FileInfo(Path.Combine(slozka, den, "HODINA23.DAT")).Length);
+			}
+		}
+	}
+}
