@@ -1,0 +1,149 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+using Vyvojove_prostredi_FENVENO;
+
+namespace Vyvojove_prostredi_FENVENO.Tests
+{
+	public class SimulaceTests
+	{
+		// Operand in columns p, p+1: index, source in bits 6-7 (1 constant, 2 variable, 3 set value).
+		static void Operand(int obj, int p, int zdroj, int index)
+		{
+			promene.obekty.parametryobektu[obj, p] = (byte)(index & 0xFF);
+			promene.obekty.parametryobektu[obj, p + 1] = (byte)((zdroj << 6) | (index >> 8));
+		}
+
+		static void Objekt(int obj, int typ, int vystup)
+		{
+			promene.obekty.cisloobektu[obj] = typ;
+			promene.obekty.parametryobektu[obj, 18] = (byte)vystup;
+		}
+
+		[Fact]
+		public void KrokSpocitaPrumerMaximumSoucetAEkvitermu()
+		{
+			Pomocnik.Start();
+			promene.menuprvky.atributnadpisy[0] = 1;      // set value 1
+			Objekt(0, 4, 142); Operand(0, 0, 2, 1); Operand(0, 2, 2, 2);
+			Objekt(1, 5, 143); Operand(1, 0, 2, 1); Operand(1, 2, 2, 2);
+			// R2 (written by the object before) + set value 1 - IN1
+			Objekt(2, 7, 144); Operand(2, 0, 2, 143); Operand(2, 2, 3, 1); Operand(2, 10, 2, 1);
+			// TMAX 80, TE = IN1, TI 20, TOMIN -20, TW1 75, OF 0, N 2, result to R4
+			promene.obekty.cisloobektu[3] = 10;
+			Operand(3, 0, 1, 408); Operand(3, 2, 2, 1); Operand(3, 4, 1, 348); Operand(3, 9, 1, 308);
+			Operand(3, 11, 1, 403); Operand(3, 15, 1, 328); Operand(3, 17, 1, 101);
+			promene.obekty.parametryobektu[3, 7] = 145;
+			promene.filechange = false;
+			using (simulace okno = new simulace())
+			{
+				okno.Show();
+				DataGridView data = Pomocnik.Pole<DataGridView>(okno, "dataGridView1");
+				DataGridView hodnoty = Pomocnik.Pole<DataGridView>(okno, "dataGridView2");
+				promene.data.nazev[1] = "Venkovní";
+				promene.simulace.prepoctisimulaci = true;
+				Pomocnik.Zavolej(okno, "Timer1Tick");
+				Assert.Equal("Venkovní", data.Rows[0].Cells[1].Value);
+				Assert.False(promene.simulace.prepoctisimulaci);
+				Assert.False(promene.filechange);
+
+				data.Rows[0].Cells[2].Value = "10";
+				data.Rows[1].Cells[2].Value = "20";
+				hodnoty.Rows[0].Cells[2].Value = "5";
+				Assert.True(promene.filechange);
+				Assert.Equal(new[] { 33768, 34768 }, new[] { promene.simulace.promene[1], promene.simulace.promene[2] });
+				Assert.Equal(33268, promene.simulace.nastavovanehodnoty[0]);
+
+				promene.menusimulace.prepoctimenusimulace = false;
+				Pomocnik.Zavolej(okno, "Button1Click");
+				Assert.Equal(new[] { 34268, 34768, 34268, 37518 }, new[] { promene.simulace.promene[142], promene.simulace.promene[143],
+					promene.simulace.promene[144], promene.simulace.promene[145] });
+				Assert.Equal((47.5).ToString(), data.Rows[144].Cells[2].Value);
+				Assert.Equal(4, Pomocnik.Pole<TextBox>(okno, "textBox1").Lines.Length);
+				Assert.True(promene.menusimulace.prepoctimenusimulace);
+			}
+			Assert.True(promene.ZavreniOknaSimulace);
+		}
+
+		[Fact]
+		public void SkokAZretezeniPreskociObjekty()
+		{
+			Pomocnik.Start();
+			promene.simulace.promene[1] = 33768;
+			// 1 == 1, then jump to object 4
+			promene.obekty.cisloobektu[0] = 3;
+			Operand(0, 0, 1, 1); Operand(0, 2, 1, 1);
+			promene.obekty.parametryobektu[0, 3] |= 0x08;
+			promene.obekty.parametryobektu[0, 16] = 4;
+			promene.obekty.parametryobektu[0, 17] = 0xE0;
+			Objekt(1, 4, 142); Operand(1, 0, 2, 1);
+			Objekt(2, 4, 143); Operand(2, 0, 2, 1);
+			// object 4 (cascade) chains object 5, which must not run by its own type
+			promene.obekty.cisloobektu[3] = 9;
+			promene.obekty.parametryobektu[3, 13] = 0x20;
+			Objekt(4, 4, 144); Operand(4, 0, 2, 1);
+			Objekt(5, 5, 145); Operand(5, 0, 2, 1);
+			using (simulace okno = new simulace())
+			{
+				okno.Show();
+				Pomocnik.Zavolej(okno, "Button1Click");
+				Assert.Equal(new[] { 0, 0, 0, 33768 }, new[] { promene.simulace.promene[142], promene.simulace.promene[143],
+					promene.simulace.promene[144], promene.simulace.promene[145] });
+				Assert.Equal(3, Pomocnik.Pole<TextBox>(okno, "textBox1").Lines.Length);
+			}
+		}
+
+		[Fact]
+		public void CitacProvoznichHodinPriKrocichRoste()
+		{
+			Pomocnik.Start();
+			promene.obekty.cisloobektu[0] = 8;
+			Operand(0, 0, 1, 1); Operand(0, 2, 1, 1);
+			promene.obekty.parametryobektu[0, 3] |= 0x08;
+			promene.obekty.parametryobektu[0, 16] = 3;
+			using (simulace okno = new simulace())
+			{
+				okno.Show();
+				CheckBox beh = Pomocnik.Pole<CheckBox>(okno, "checkBox1");
+				Timer casovac = Pomocnik.Pole<Timer>(okno, "timer2");
+				Pomocnik.Zavolej(okno, "Button1Click");
+				beh.Checked = true;
+				Assert.True(casovac.Enabled);
+				Pomocnik.Zavolej(okno, "Timer2Tick");
+				Pomocnik.Zavolej(okno, "Timer2Tick");
+				beh.Checked = false;
+				Assert.False(casovac.Enabled);
+				Assert.Equal(3, promene.simulace.ProvozniHodiny[3]);
+				Assert.Equal("3", Pomocnik.Pole<DataGridView>(okno, "dataGridView3").Rows[2].Cells[2].Value);
+			}
+		}
+
+		[Fact]
+		public void MenuSimulaceUkazujePouziteSkupinySHodnotami()
+		{
+			Pomocnik.Start();
+			promene.menunadpisy.nadpisy[0, 0] = "Základní";
+			promene.menunadpisy.nadpisy[2, 0] = "Kotel";
+			promene.menunadpisy.nadpisy[2, 1] = "teploty";
+			promene.menuprvky.prvky[5] = "Žádaná teplota";
+			promene.menuprvky.atributnadpisy[5] = 3;
+			promene.simulace.nastavovanehodnoty[5] = 37318;
+			promene.menuprvky.prvky[7] = "Nepoužitý";
+			promene.menuprvky.prvky[9] = "Venkovní";
+			promene.menuprvky.atributnadpisy[9] = 3;
+			promene.menuprvky.datovaadresa[9] = 150;
+			promene.simulace.promene[150] = 32518;
+			using (menu_simulace okno = new menu_simulace())
+			{
+				okno.Show();
+				promene.menusimulace.prepoctimenusimulace = true;
+				Pomocnik.Zavolej(okno, "Timer1Tick");
+				string[] radky = Pomocnik.Pole<TextBox>(okno, "textBox1").Lines;
+				Assert.Equal(new[] { "Kotel", "teploty", "  " + "Žádaná teplota".PadRight(24) + " " + (45.5).ToString(),
+					"  " + "Venkovní".PadRight(24) + " " + (-2.5).ToString() }, radky);
+				Assert.False(promene.menusimulace.prepoctimenusimulace);
+			}
+			Assert.True(promene.ZavreniOknaMenuSimulace);
+		}
+	}
+}
