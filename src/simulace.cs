@@ -178,12 +178,15 @@ namespace Vyvojove_prostredi_FENVENO
 			DataGridView tab = new DataGridView();
 			foreach (string s in sloupce)
 				tab.Columns.Add(s, s);
+			// the number column narrow, the others share the rest
+			tab.Columns[0].Width = 70;
+			for (int i = 1; i < sloupce.Length; i++)
+				tab.Columns[i].Width = (sirka - 90) / (sloupce.Length - 1);
 			for (int i = 0; i < sloupce.Length - 1; i++)
 				tab.Columns[i].ReadOnly = true;
 			tab.AllowUserToAddRows = false;
 			tab.AllowUserToDeleteRows = false;
 			tab.RowHeadersVisible = false;
-			tab.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
 			tab.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
 			tab.Location = new System.Drawing.Point(x, 40);
 			tab.Size = new System.Drawing.Size(sirka, 550);
