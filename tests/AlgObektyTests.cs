@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Xunit;
+using Vyvojove_prostredi_FENVENO;
+
+namespace Vyvojove_prostredi_FENVENO.Tests
+{
+	public class AlgObektyTests
+	{
+		/// <summary>Opens the editor and selects row radek of page 0 as a user would.</summary>
+		static alg_obekty Otevri(int radek)
+		{
+			alg_obekty okno = new alg_obekty();
+			okno.Show();
+			Pomocnik.Pole<RadioButton[]>(okno, "radioButton1")[radek].Checked = true;
+			return okno;
+		}
+
+		/// <summary>Gives the selected object a type through the object menu; the next tick shows its panel.</summary>
+		static Control Typ(alg_obekty okno, string polozka)
+		{
+			Pomocnik.Zavolej(new UserControl1(), polozka);
+			Pomocnik.Zavolej(okno, "Timer3Tick");
+			return okno.groupBox1.Controls[0];
+		}
+
+		static T Radek<T>(Control panel, string seznam, int i)
+		{
+			return Pomocnik.Pole<List<T>>(panel, seznam)[i];
+		}
+
+		static void Vyber(ComboBox cb, string zacatek)
+		{
+			cb.SelectedIndex = cb.FindString(zacatek);
+		}
+
+		[Fact]
+		public void KazdyTypDostaneSvujPanelAStaryPanelZmizi()
+		{
+			Pomocnik.Start();
+			var typy = new Dictionary<string, Type> {
+				{ "SpojitýVýstupToolStripMenuItemClick", typeof(objekt1) },
+				{ "BlokaceVýstupůToolStripMenuItemClick", typeof(objekt2) },
+				{ "RozhodovacíVýrazyToolStripMenuItemClick", typeof(objekt3) },
+				{ "VypočtiStředníHodnotuToolStripMenuItemClick", typeof(objekt4) },
+				{ "ProvozníHodinyToolStripMenuItemClick", typeof(objekt8) },
+				{ "KaskádníŘazeníObjektůToolStripMenuItemClick", typeof(objekt9) },
+				{ "VýpočetEkvitermníKřivkyToolStripMenuItemClick", typeof(objekt10) },
+				{ "KalorimetrToolStripMenuItemClick", typeof(objekt11) },
+				{ "SpojitýNeboBinárníVýstupSNastavitelnýmiParametryToolStripMenuItemClick", typeof(objekt13) } };
+			using (alg_obekty okno = Otevri(3))
+			{
+				Control stary = null;
+				foreach (var t in typy)
+				{
+					Control panel = Typ(okno, t.Key);
+					Assert.IsType(t.Value, panel);
+					// The old panel goes on its own tick (objekt8 has no such rule).
+					if ((stary != null) && !(stary is objekt8))
+					{
+						Pomocnik.Zavolej(stary, "Timer1Tick");
+						Assert.True(stary.IsDisposed, stary.GetType().Name);
+					}
+					stary = panel;
+				}
+			}
+		}
+
+		[Fact]
+		public void BlokaceVystupuZapiseCoCteRunobjekt2()
+		{
+			Pomocnik.Start();
+			promene.data.vystupy_konfigurace[0] = 3;
+			promene.data.nazev[142] = "Porucha";
+			using (alg_obekty okno = Otevri(5))
+			{
+				Control panel = Typ(okno, "BlokaceVýstupůToolStripMenuItemClick");
+				Pomocnik.Zavolej(panel, "Timer1Tick");
+				Assert.False(promene.filechange);
+				Radek<ComboBox>(panel, "druhy", 1).SelectedIndex = 2;
+				Vyber(Radek<ComboBox>(panel, "hodnoty", 1), "142 R1");
+				Radek<CheckBox>(panel, "volby", 1).Checked = true;
+				Vyber(Radek<ComboBox>(panel, "seznamy", 0), "83 OUT1");
+				Radek<NumericUpDown>(panel, "cisla", 0).Value = 50;
+			}
+			Assert.True(promene.filechange);
+			Assert.Equal(new byte[] { 0, 0, 142, 0xa0, 0, 0, 83, 50 }, Parametry(5, 8));
+			// Condition 2 inverted: active at exactly 32768; OUT1 is a percentage output.
+			promene.simulace.promene[142] = 32768;
+			new runobjekt2().rrunobekt2(5);
+			Assert.Equal(37768, promene.simulace.promene[83]);
+		}
+
+		[Theory]
+		[InlineData("SpojitýNeboBinárníVýstupSNastavitelnýmiParametryToolStripMenuItemClick")]
+		[InlineData("SpojitýVýstupToolStripMenuItemClick")]
+		public void SpojityVystupZapiseCoCteRunobjekt13(string polozka)
+		{
+			Pomocnik.Start();
+			promene.data.vystupy_konfigurace[1] = 3;
+			promene.data.nazev[142] = "Teplota";
+			promene.menuprvky.atributnadpisy[4] = 1;
+			promene.menuprvky.prvky[4] = "Krok";
+			promene.obekty.parametryobektu[7, 19] = 9;
+			using (alg_obekty okno = Otevri(7))
+			{
+				Control panel = Typ(okno, polozka);
+				Pomocnik.Zavolej(panel, "Timer1Tick");
+				Radek<ComboBox>(panel, "druhy", 0).SelectedIndex = 1;
+				Vyber(Radek<ComboBox>(panel, "hodnoty", 0), "10 ");
+				Radek<ComboBox>(panel, "druhy", 2).SelectedIndex = 2;
+				Vyber(Radek<ComboBox>(panel, "hodnoty", 2), "142 R1");
+				Vyber(Radek<ComboBox>(panel, "seznamy", 0), "84 OUT2");
+				Radek<CheckBox>(panel, "volby", 6).Checked = true;
+				Vyber(Radek<ComboBox>(panel, "seznamy", 5), "5 Krok");
+			}
+			// Constant 10 is list index 338 (0x152): 338*100-32 = 32768 + 1000.
+			Assert.Equal(new byte[] { 0x52, 0x41, 142, 0x80, 0, 0, 0, 0, 0, 0, 84, 0x20, 0, 0, 0, 0, 0, 0, 5, 9 }, Parametry(7, 20));
+			// "+" active adds the step to output 1, which accumulates.
+			promene.simulace.promene[142] = 33768;
+			promene.simulace.promene[84] = 32768;
+			promene.simulace.nastavovanehodnoty[4] = 32768 + 7;
+			new runobjekt13().rrunobjekt13(7);
+			Assert.Equal(32775, promene.simulace.promene[84]);
+		}
+
+		[Fact]
+		public void KopirovaniVyjmutiVlozeniAOdstraneniPresunouObjekt()
+		{
+			Pomocnik.Start();
+			promene.obekty.nazev[2] = "Kotel";
+			promene.obekty.cisloobektu[2] = 2;
+			promene.obekty.parametryobektu[2, 6] = 83;
+			using (alg_obekty okno = Otevri(2))
+			{
+				// Each menu item, then the tick that refills the rows.
+				foreach (var krok in new[] { "2 Kopírovat", "3 Vložit", "2 Vyjmout", "4 Vložit", "3 NemáVýznam" })
+				{
+					Pomocnik.Pole<RadioButton[]>(okno, "radioButton1")[krok[0] - '0'].Checked = true;
+					Pomocnik.Zavolej(new UserControl1(), krok.Substring(2) + "ToolStripMenuItemClick");
+					Pomocnik.Zavolej(okno, "Timer3Tick");
+				}
+				TextBox[] nazvy = Pomocnik.Pole<TextBox[]>(okno, "textBox1");
+				Button[] typy = Pomocnik.Pole<Button[]>(okno, "button1");
+				// Cut left row 2 empty; delete keeps the name of row 3.
+				Assert.Equal(new[] { "", "Kotel", "Kotel" }, new[] { nazvy[2].Text, nazvy[3].Text, nazvy[4].Text });
+				Assert.Equal(new[] { " --- ", " --- ", "Blokace výstupů" }, new[] { typy[2].Text, typy[3].Text, typy[4].Text });
+			}
+			Assert.Equal(new byte[] { 0, 0, 83 }, new[] { promene.obekty.parametryobektu[2, 6], promene.obekty.parametryobektu[3, 6], promene.obekty.parametryobektu[4, 6] });
+		}
+
+		static byte[] Parametry(int objekt, int pocet)
+		{
+			byte[] p = new byte[pocet];
+			for (int i = 0; i < pocet; i++)
+				p[i] = promene.obekty.parametryobektu[objekt, i];
+			return p;
+		}
+	}
+}
