@@ -266,9 +266,9 @@ namespace Vyvojove_prostredi_FENVENO
 			// 
 			// groupBox1
 			// 
-			this.groupBox1.Location = new System.Drawing.Point(6, 6);
+			this.groupBox1.Location = new System.Drawing.Point(6, 18);
 			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new System.Drawing.Size(580, 494);
+			this.groupBox1.Size = new System.Drawing.Size(580, 486);
 			this.groupBox1.TabIndex = 0;
 			this.groupBox1.TabStop = false;
 			// 
