@@ -1,0 +1,147 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace Vyvojove_prostredi_FENVENO
+{
+	/// <summary>
+	/// Terminál - přiřazení prvků: promene.Terminal.Tabulka, one row of 20 numbers 0..255 for
+	/// each of the 200 menu items, written to the configuration file and to the unit by metody.
+	/// </summary>
+	public class Terminál : System.Windows.Forms.Form
+	{
+		private System.ComponentModel.IContainer components = null;
+		private System.Windows.Forms.Timer timer1;
+		private DataGridView tabulka;
+		
+		public Terminál()
+		{
+			InitializeComponent();
+			
+			//PoziceOken ---------
+			string cesta = "Terminal";
+			XmlDocument doc = new XmlDocument();
+			doc.Load("PoziceOken.xml");
+			XmlNode node;
+			XmlElement root = doc.DocumentElement;
+			
+			node = root.SelectSingleNode(cesta+ "/XSize");	int XSize = Convert.ToInt32(node.LastChild.Value);
+			node = root.SelectSingleNode(cesta+ "/YSize");	int YSize = Convert.ToInt32(node.LastChild.Value);
+			node = root.SelectSingleNode(cesta+ "/XPosition");	int XPos = Convert.ToInt32(node.LastChild.Value);
+			node = root.SelectSingleNode(cesta+ "/YPosition");	int YPos = Convert.ToInt32(node.LastChild.Value);
+			
+			this.ClientSize = new Size(XSize, YSize);
+			this.Location = new Point(XPos, YPos);
+			//----------
+		}
+		
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+			timer1 = new System.Windows.Forms.Timer(this.components);
+			tabulka = new DataGridView();
+			this.SuspendLayout();
+			
+			// column 0 the menu item, columns 1..20 its numbers
+			tabulka.Dock = DockStyle.Fill;
+			tabulka.AllowUserToAddRows = false;
+			tabulka.AllowUserToDeleteRows = false;
+			tabulka.RowHeadersVisible = false;
+			tabulka.Columns.Add("prvek", "Prvek menu");
+			tabulka.Columns[0].Width = 190;
+			tabulka.Columns[0].ReadOnly = true;
+			tabulka.Columns[0].Frozen = true;
+			for (int j = 1; j <= 20; j++)
+			{
+				tabulka.Columns.Add("sloupec" + j, j.ToString());
+				tabulka.Columns[j].Width = 34;
+			}
+			tabulka.Rows.Add(200);
+			tabulka.CellValueChanged += new DataGridViewCellEventHandler(TabulkaCellValueChanged);
+			Controls.Add(tabulka);
+			
+			timer1.Enabled = true;
+			timer1.Interval = 500;
+			timer1.Tick += new EventHandler(Timer1Tick);
+			
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(900, 500);
+			this.Location = new System.Drawing.Point(10, 10);
+			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+			this.Name = "Terminál";
+			this.Text = "Terminál";
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+		
+		protected override void Dispose(bool disposing)
+		{
+			promene.ZavreniOknaTerminal = true;	//okno je zavřeno
+			
+			//PoziceOken ---------
+			string cesta = "Terminal";
+			XmlDocument doc = new XmlDocument();
+			doc.Load("PoziceOken.xml");
+			XmlNode node;
+			XmlElement root = doc.DocumentElement;
+			
+			node = root.SelectSingleNode(cesta + "/XSize");     node.LastChild.InnerText = (ClientSize.Width).ToString();
+			node = root.SelectSingleNode(cesta + "/YSize");     node.LastChild.InnerText = (ClientSize.Height).ToString();
+			node = root.SelectSingleNode(cesta + "/XPosition"); node.LastChild.InnerText = (Location.X).ToString();
+			node = root.SelectSingleNode(cesta + "/YPosition"); node.LastChild.InnerText = (Location.Y).ToString();
+			doc.Save("PoziceOken.xml");
+			//-------
+			
+			if (disposing)
+			{
+				if (components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+		
+		void TabulkaCellValueChanged(object sender, DataGridViewCellEventArgs e)
+		{
+			// While the timer fills the table its changes are not edits.
+			if (promene.Terminal.prepoctiData | promene.Terminal.AktualizujPrvky)
+				return;
+			if (e.RowIndex < 0 | e.ColumnIndex < 1)
+				return;
+			DataGridViewCell bunka = tabulka[e.ColumnIndex, e.RowIndex];
+			int hodnota;
+			// The unit keeps a byte: anything but 0..255 shows the stored number again.
+			if (!int.TryParse(Convert.ToString(bunka.Value), out hodnota) || hodnota < 0 || hodnota > 255)
+			{
+				bunka.Value = promene.Terminal.Tabulka[e.RowIndex, e.ColumnIndex-1];
+				return;
+			}
+			if (hodnota == promene.Terminal.Tabulka[e.RowIndex, e.ColumnIndex-1])
+				return;
+			promene.Terminal.Tabulka[e.RowIndex, e.ColumnIndex-1] = hodnota;
+			promene.filechange = true;
+		}
+		
+		void Timer1Tick(object sender, EventArgs e)
+		{
+			// Both flags raised on opening and after a load refill the whole table, item texts
+			// included; they are cleared only when it is full.
+			if (promene.Terminal.prepoctiData | promene.Terminal.AktualizujPrvky)
+			{
+				for (int i = 0; i < 200; i++)
+				{
+					tabulka[0, i].Value = (i+1).ToString() + " " + promene.menuprvky.prvky[i];
+					for (int j = 0; j < 20; j++)
+					{
+						tabulka[j+1, i].Value = promene.Terminal.Tabulka[i, j];
+					}
+				}
+				promene.Terminal.prepoctiData = false;
+				promene.Terminal.AktualizujPrvky = false;
+			}
+		}
+	}
+}
