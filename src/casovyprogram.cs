@@ -94,7 +94,7 @@ namespace Vyvojove_prostredi_FENVENO
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.AutoScroll = true;
-			this.ClientSize = new System.Drawing.Size(340, 340);
+			this.ClientSize = new System.Drawing.Size(420, 400);
 			this.Location = new System.Drawing.Point(10, 10);
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Name = "casovyprogram";
