@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -313,7 +314,7 @@ namespace Vyvojove_prostredi_FENVENO
 				data[k] = null;
 				if(a==0)
 				 continue;
-				System.Collections.Generic.List<double> hodnoty = new System.Collections.Generic.List<double>();
+				List<double> hodnoty = new List<double>();
 				for(int z = 0; z+1024<=zaznamy.Length; z += 1024)
 				{
 					// A block whose bytes 32..509 are all 4 is the end-of-data marker.

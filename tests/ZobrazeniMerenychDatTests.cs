@@ -8,7 +8,7 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 {
 	public class ZobrazeniMerenychDatTests
 	{
-		/// <summary>Records as the download saves them: address a of record r holds hodnoty[r, a == 1 ? 0 : 1], then an end block.</summary>
+		/// <summary>A file as the download saves it: addresses 1 and 251 of record r hold hodnoty[r, 0] and [r, 1]; an end block last.</summary>
 		static string ZapisData(double[,] hodnoty)
 		{
 			string cesta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
