@@ -127,7 +127,6 @@ namespace Vyvojove_prostredi_FENVENO
 		/// </summary>
 		public static void inicializace()
 		{
-			filechange = false;
 			Csoubor = "";
 			polesouboru = new byte[40267];
 			USBpolesouboru = new byte[21840];

@@ -13,6 +13,10 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 		{
 			alg_obekty okno = new alg_obekty();
 			okno.Show();
+			// As MainForm opens it: the first tick consumes the flags, then rows can be chosen.
+			promene.obekty.prepoctiobekty = true;
+			promene.obekty.zmenaobektu = true;
+			Pomocnik.Zavolej(okno, "Timer3Tick");
 			Pomocnik.Pole<RadioButton[]>(okno, "radioButton1")[radek].Checked = true;
 			return okno;
 		}

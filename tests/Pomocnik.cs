@@ -17,6 +17,7 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 		{
 			Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
 			promene.inicializace();
+			promene.filechange = false;
 		}
 
 		/// <summary>Calls a window's own private handler, as its control or timer does.</summary>

@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+using Vyvojove_prostredi_FENVENO;
+
+namespace Vyvojove_prostredi_FENVENO.Tests
+{
+	public class MainFormTests
+	{
+		static string Uzel(string cesta)
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.Load("PoziceOken.xml");
+			return doc.DocumentElement.SelectSingleNode(cesta).InnerText;
+		}
+
+		static void NastavUzel(string cesta, string hodnota)
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.Load("PoziceOken.xml");
+			doc.DocumentElement.SelectSingleNode(cesta).InnerText = hodnota;
+			doc.Save("PoziceOken.xml");
+		}
+
+		[Fact]
+		public void StartNacteKonfiguraciZPoziceOken()
+		{
+			Pomocnik.Start();
+			promene.menunadpisy.nadpisy[5, 1] = "Ohřev vody";
+			promene.obekty.cisloobektu[12] = 8;
+			promene.obekty.parametryobektu[12, 16] = 3;
+			metody.vypocetpolesouboru();
+			string soubor = Path.Combine(Path.GetTempPath(), "start" + Guid.NewGuid().ToString("N") + ".kjk");
+			File.WriteAllBytes(soubor, promene.polesouboru);
+			byte[] tim = new byte[84000];
+			// program 2, day 3, row 4: fields 0..3, then the set value 300 low byte first
+			int zaznam = ((2 * 7 + 3) * 10 + 4) * 6;
+			tim[zaznam] = 0x12; tim[zaznam + 4] = 0x2C; tim[zaznam + 5] = 0x01;
+			File.WriteAllBytes(soubor + ".TIM", tim);
+			NastavUzel("Soubor/Soubor", soubor);
+			promene.inicializace();
+
+			// Closes the main form as soon as Main's message loop runs.
+			EventHandler zavri = (s, e) => { foreach (Form f in Application.OpenForms) if (f is MainForm) { f.Close(); break; } };
+			Application.Idle += zavri;
+			try { MainForm.Main(new string[0]); }
+			finally { Application.Idle -= zavri; }
+
+			Assert.Equal("Ohřev vody", promene.menunadpisy.nadpisy[5, 1]);
+			Assert.Equal(8, promene.obekty.cisloobektu[12]);
+			Assert.Equal(3, promene.obekty.parametryobektu[12, 16]);
+			Assert.Equal(0x12, promene.CasovyProgram.CasovyProgramHodnoty[2, 3, 4, 0]);
+			Assert.Equal(300, promene.CasovyProgram.nastavovanehodnoty[2, 3, 4]);
+			Assert.True(promene.menunadpisy.prepoctimenunadpisy);
+		}
+
+		[Fact]
+		public void NovaKonfiguraceVynulujeANastaviVychoziNazvy()
+		{
+			Pomocnik.Start();
+			promene.obekty.nazev[3] = "Kotel";
+			promene.data.nazev[251] = "";
+			using (MainForm okno = new MainForm())
+			{
+				Pomocnik.Zavolej(okno, "NováKonfiguraceToolStripMenuItemClick");
+				Assert.Equal("", promene.obekty.nazev[3]);
+				Assert.Equal("     Základní       ", promene.menunadpisy.nadpisy[0, 0]);
+				Assert.Equal(1, promene.menunadpisy.nadpisyatribut[0]);
+				Assert.Equal("Počet kotlů v konfig", promene.data.nazev[251]);
+				Assert.Equal("PrumerVenk.T.proEk10", promene.data.nazev[151]);
+				Assert.True(promene.menunadpisy.prepoctimenunadpisy);
+				Assert.True(okno.zobrazitToolStripMenuItem.Enabled);
+			}
+		}
+
+		static void Udalosti()
+		{
+			for (int k = 0; k < 5; k++) Application.DoEvents();
+		}
+
+		[Fact]
+		public void PolozkaMenuOtevreAZavreOkno()
+		{
+			Pomocnik.Start();
+			using (MainForm okno = new MainForm())
+			{
+				okno.Show();
+				Udalosti();
+				// Terminál: caption with a Czech letter, opened and closed through FindWindow and SendMessage
+				ToolStripMenuItem polozka = Pomocnik.Pole<ToolStripMenuItem>(okno, "terminálPřiřazeníPrvkůToolStripMenuItem");
+				polozka.PerformClick();
+				Udalosti();
+				Assert.True(polozka.Checked);
+				Assert.False(promene.ZavreniOknaTerminal);
+				Assert.NotEqual(0, MainForm.FindWindow(null, "Terminál"));
+
+				polozka.PerformClick();
+				Udalosti();
+				Assert.False(polozka.Checked);
+				Assert.True(promene.ZavreniOknaTerminal);
+				Assert.Equal(0, MainForm.FindWindow(null, "Terminál"));
+
+				// A window the user closed himself is opened again by the next click.
+				okno.nadpisyMenuToolStripMenuItem.PerformClick();
+				Udalosti();
+				foreach (Form f in Application.OpenForms) if (f is menu_nadpisy) { f.Close(); break; }
+				Udalosti();
+				Pomocnik.Zavolej(okno, "Timer1Tick");
+				Assert.False(okno.nadpisyMenuToolStripMenuItem.Checked);
+				okno.nadpisyMenuToolStripMenuItem.PerformClick();
+				Udalosti();
+				Assert.True(okno.nadpisyMenuToolStripMenuItem.Checked);
+				Assert.NotEqual(0, MainForm.FindWindow(null, "Názvy skupin menu"));
+				okno.nadpisyMenuToolStripMenuItem.PerformClick();
+				Udalosti();
+				Assert.True(promene.ZavreniOknaMenuNadpisy);
+			}
+		}
+
+		[Fact]
+		public void KonecUloziVelikostAPoziciOkna()
+		{
+			Pomocnik.Start();
+			MainForm okno = new MainForm();
+			okno.ClientSize = new System.Drawing.Size(612, 345);
+			okno.Location = new System.Drawing.Point(33, 44);
+			Pomocnik.Zavolej(okno, "KonecToolStripMenuItemClick");
+			Assert.Equal("612", Uzel("HlavniOkno/XSize"));
+			Assert.Equal("345", Uzel("HlavniOkno/YSize"));
+			Assert.Equal("33", Uzel("HlavniOkno/XPosition"));
+			Assert.Equal("44", Uzel("HlavniOkno/YPosition"));
+		}
+	}
+}
