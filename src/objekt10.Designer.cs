@@ -262,7 +262,7 @@ namespace Vyvojove_prostredi_FENVENO
             graph.DrawLine(myPen2, (float)(X0 + (TE + 1 - TEMIN) * sirka / (TI - TEMIN + 2)), (float)(Y0 + vyska - PromenlivaI * (float)vyska / (float)TMAX), (float)(X0 + (TE + 1 - TEMIN) * sirka / (TI - TEMIN + 2)), Y0 + vyska);
             textBox2.Text = PromenlivaI.ToString() + "°C";
         }
-        private double NtaOdmocnina(double x, double n)
+        internal static double NtaOdmocnina(double x, double n)
         {
             double mocnina = 0;
             double vypocet;

@@ -34,7 +34,7 @@ namespace Vyvojove_prostredi_FENVENO
 
             // Same curve as the red result line of the panel's graph.
             double PromenlivaYi = (TE - TI) / (TEMIN - TI);
-            double PromenlivaI = TI + OF + (TW1 - TI) * NtaOdmocnina(PromenlivaYi, N);
+            double PromenlivaI = TI + OF + (TW1 - TI) * objekt10.NtaOdmocnina(PromenlivaYi, N);
             if (TE >= TI) PromenlivaI = TI;
             if (PromenlivaI > TMAX)
                 PromenlivaI = TMAX;
@@ -61,35 +61,6 @@ namespace Vyvojove_prostredi_FENVENO
                 }
             }
             return x;
-        }
-
-        // N-th root by halving, as objekt10.NtaOdmocnina (private to the panel, so mirrored here).
-        static double NtaOdmocnina(double x, double n)
-        {
-            double mocnina = 0;
-            double vypocet;
-            double vypomoc1 = x;
-            double vypomoc2 = 0;
-            if (x < 1)
-                vypomoc1 = n * x * 10;
-            mocnina = (x / 2);
-            for (int i = 0; i < 20; i++)
-            {
-                vypocet = Math.Pow(mocnina, n);
-                if (vypocet > x)
-                {
-                    vypomoc1 = mocnina;
-                    mocnina = (mocnina - vypomoc2) / 2 + vypomoc2;
-                }
-                if (vypocet < x)
-                {
-                    vypomoc2 = mocnina;
-                    mocnina = (vypomoc1 - mocnina) / 2 + mocnina;
-                }
-                if (vypocet == x)
-                    break;
-            }
-            return (mocnina);
         }
     }
 }
