@@ -739,9 +739,10 @@ namespace Vyvojove_prostredi_FENVENO
 		}
 		void KonecToolStripMenuItemClick(object sender, EventArgs e)
 		{
-			// Exits through Dispose, so the window position is stored and the user is asked about
-			// unsaved work.
-			Dispose(true);
+			// Exits through Close, which disposes the form once, so the window position is stored
+			// and the user is asked about unsaved work; a direct Dispose(true) left the finalizer to
+			// run Dispose, and its question, a second time.
+			Close();
 		}
 		void PřevodníTabulkaProPelvovexToolStripMenuItemClick(object sender, EventArgs e)
 		{
