@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Xml;
 
 namespace Vyvojove_prostredi_FENVENO
 {
@@ -19,21 +18,7 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			InitializeComponent();
 			
-			//PoziceOken ---------
-			string cesta = "Pelvovex";
-			XmlDocument doc = new XmlDocument();
-			doc.Load("PoziceOken.xml");
-			XmlNode node;
-			XmlElement root = doc.DocumentElement;
-			
-			node = root.SelectSingleNode(cesta+ "/XSize");	int XSize = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/YSize");	int YSize = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/XPosition");	int XPos = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/YPosition");	int YPos = Convert.ToInt32(node.LastChild.Value);
-			
-			this.ClientSize = new Size(XSize, YSize);
-			this.Location = new Point(XPos, YPos);
-			//----------
+			metody.nactipozici(this, "Pelvovex");
 		}
 		
 		private void InitializeComponent()
@@ -45,13 +30,7 @@ namespace Vyvojove_prostredi_FENVENO
 			// 23 rows in three columns, each a number 1..69 and its byte
 			for (int i = 0; i < 69; i++)
 			{
-				TextBox cislo = new TextBox();
-				cislo.BackColor = System.Drawing.SystemColors.InactiveBorder;
-				cislo.BorderStyle = System.Windows.Forms.BorderStyle.None;
-				cislo.Location = new Point(10+(i/23)*110, 14+(i%23)*26);
-				cislo.Size = new Size(25, 13);
-				cislo.Text = (i+1).ToString();
-				Controls.Add(cislo);
+				metody.popisek(this, (i+1).ToString(), 10+(i/23)*110, 14+(i%23)*26, 25);
 				
 				hodnota[i] = new NumericUpDown();
 				hodnota[i].Minimum = 0;
@@ -82,19 +61,7 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			promene.ZavreniOknaPelvovex = true;	//okno je zavřeno
 			
-			//PoziceOken ---------
-			string cesta = "Pelvovex";
-			XmlDocument doc = new XmlDocument();
-			doc.Load("PoziceOken.xml");
-			XmlNode node;
-			XmlElement root = doc.DocumentElement;
-			
-			node = root.SelectSingleNode(cesta + "/XSize");     node.LastChild.InnerText = (ClientSize.Width).ToString();
-			node = root.SelectSingleNode(cesta + "/YSize");     node.LastChild.InnerText = (ClientSize.Height).ToString();
-			node = root.SelectSingleNode(cesta + "/XPosition"); node.LastChild.InnerText = (Location.X).ToString();
-			node = root.SelectSingleNode(cesta + "/YPosition"); node.LastChild.InnerText = (Location.Y).ToString();
-			doc.Save("PoziceOken.xml");
-			//-------
+			metody.ulozpozici(this, "Pelvovex");
 			
 			if (disposing)
 			{

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Xml;
 
 namespace Vyvojove_prostredi_FENVENO
 {
@@ -19,21 +18,7 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			InitializeComponent();
 			
-			//PoziceOken ---------
-			string cesta = "Terminal";
-			XmlDocument doc = new XmlDocument();
-			doc.Load("PoziceOken.xml");
-			XmlNode node;
-			XmlElement root = doc.DocumentElement;
-			
-			node = root.SelectSingleNode(cesta+ "/XSize");	int XSize = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/YSize");	int YSize = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/XPosition");	int XPos = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/YPosition");	int YPos = Convert.ToInt32(node.LastChild.Value);
-			
-			this.ClientSize = new Size(XSize, YSize);
-			this.Location = new Point(XPos, YPos);
-			//----------
+			metody.nactipozici(this, "Terminal");
 		}
 		
 		private void InitializeComponent()
@@ -80,19 +65,7 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			promene.ZavreniOknaTerminal = true;	//okno je zavřeno
 			
-			//PoziceOken ---------
-			string cesta = "Terminal";
-			XmlDocument doc = new XmlDocument();
-			doc.Load("PoziceOken.xml");
-			XmlNode node;
-			XmlElement root = doc.DocumentElement;
-			
-			node = root.SelectSingleNode(cesta + "/XSize");     node.LastChild.InnerText = (ClientSize.Width).ToString();
-			node = root.SelectSingleNode(cesta + "/YSize");     node.LastChild.InnerText = (ClientSize.Height).ToString();
-			node = root.SelectSingleNode(cesta + "/XPosition"); node.LastChild.InnerText = (Location.X).ToString();
-			node = root.SelectSingleNode(cesta + "/YPosition"); node.LastChild.InnerText = (Location.Y).ToString();
-			doc.Save("PoziceOken.xml");
-			//-------
+			metody.ulozpozici(this, "Terminal");
 			
 			if (disposing)
 			{

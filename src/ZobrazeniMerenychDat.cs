@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using System.Xml;
 
 namespace Vyvojove_prostredi_FENVENO
 {
@@ -37,40 +36,13 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			InitializeComponent();
 			
-			string JmenoCteneho = "ZobrazeniMerenychDat";
-			XmlDocument doc1 = new XmlDocument();
-			doc1.Load("PoziceOken.xml");
-			XmlNode xnode;
-			XmlNode xRoot = doc1.DocumentElement;
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/XSize");
-			int xsize = Convert.ToInt32(xnode.LastChild.Value);
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YSize");
-			int ysize = Convert.ToInt32(xnode.LastChild.Value);
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/XPosition");
-			int xpos = Convert.ToInt32(xnode.LastChild.Value);
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YPosition");
-			int ypos = Convert.ToInt32(xnode.LastChild.Value);
-			this.ClientSize = new System.Drawing.Size(xsize, ysize);
-			this.Location = new System.Drawing.Point(xpos,ypos);
+			metody.nactipozici(this, "ZobrazeniMerenychDat");
 		}
 		
 		protected override void Dispose(bool disposing)
 		{
 			promene.ZavreniOknaZobrazeniDat = true;
-			string JmenoCteneho = "ZobrazeniMerenychDat";
-			XmlDocument doc1 = new XmlDocument();
-			doc1.Load("PoziceOken.xml");
-			XmlNode xnode;
-			XmlNode xRoot = doc1.DocumentElement;
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/XSize");
-			xnode.LastChild.InnerText = this.ClientSize.Width.ToString();
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YSize");
-			xnode.LastChild.InnerText = this.ClientSize.Height.ToString();
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/XPosition");
-			xnode.LastChild.InnerText = this.Location.X.ToString();
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YPosition");
-			xnode.LastChild.InnerText = this.Location.Y.ToString();
-			doc1.Save("PoziceOken.xml");
+			metody.ulozpozici(this, "ZobrazeniMerenychDat");
 			
 			if( disposing )
 			{
@@ -200,14 +172,7 @@ namespace Vyvojove_prostredi_FENVENO
 				promene.ZobrazeniMerenychDat.AktualizujPrvky = false;
 				naplneno = false;
 				// Item index equals data address: 0 "---", IN1..82, OUT1..59, R1..110.
-				object[] adresy = new object[252];
-				for(int j = 0; j<252; j++)
-				{
-					if(j==0) adresy[j] = "---";
-					else if(j<83) adresy[j] = j.ToString()+" IN"+j.ToString()+" "+promene.data.nazev[j];
-					else if(j<142) adresy[j] = j.ToString()+" OUT"+(j-82).ToString()+" "+promene.data.nazev[j];
-					else adresy[j] = j.ToString()+" R"+(j-141).ToString()+" "+promene.data.nazev[j];
-				}
+				object[] adresy = metody.seznamadres("---");
 				for(int k = 0; k<20; k++)
 				{
 					velicina[k].Items.Clear();
@@ -216,8 +181,8 @@ namespace Vyvojove_prostredi_FENVENO
 					barva[k].BackColor = Barva(k);
 				}
 				rezim.SelectedIndex = promene.ZobrazeniMerenychDat.AutomatRucne;
-				ymin.Value = Hodnota(promene.ZobrazeniMerenychDat.Ymin);
-				ymax.Value = Hodnota(promene.ZobrazeniMerenychDat.Ymax);
+				ymin.Value = (decimal)metody.hodnota(promene.ZobrazeniMerenychDat.Ymin);
+				ymax.Value = (decimal)metody.hodnota(promene.ZobrazeniMerenychDat.Ymax);
 				zvyrazneni.SelectedIndex = promene.ZobrazeniMerenychDat.Zvyrazneni;
 				naplneno = true;
 				Prepocet();
@@ -294,12 +259,6 @@ namespace Vyvojove_prostredi_FENVENO
 			return Color.FromArgb(255, Color.FromArgb(promene.ZobrazeniMerenychDat.VybraneBarvyGrafu[k]));
 		}
 		
-		/// <summary>Value of a word in the unit's encoding 32768 + 100*value.</summary>
-		static decimal Hodnota(int slovo)
-		{
-			return (slovo-32768)/100m;
-		}
-		
 		/// <summary>
 		/// Builds the series of the chosen quantities from the records (end blocks skipped) and
 		/// the Y range: Ymin..Ymax by hand, else the span of the drawn values.
@@ -322,7 +281,7 @@ namespace Vyvojove_prostredi_FENVENO
 					while(ie<510 && zaznamy[z+ie]==4) ie++;
 					if(ie==510)
 					 continue;
-					double h = (double)Hodnota(zaznamy[z+30+2*a]<<8 | zaznamy[z+31+2*a]);
+					double h = metody.hodnota(zaznamy[z+30+2*a]<<8 | zaznamy[z+31+2*a]);
 					hodnoty.Add(h);
 					ydolni = Math.Min(ydolni, h);
 					yhorni = Math.Max(yhorni, h);
@@ -331,8 +290,8 @@ namespace Vyvojove_prostredi_FENVENO
 			}
 			if(promene.ZobrazeniMerenychDat.AutomatRucne==1)
 			{
-				ydolni = (double)Hodnota(promene.ZobrazeniMerenychDat.Ymin);
-				yhorni = (double)Hodnota(promene.ZobrazeniMerenychDat.Ymax);
+				ydolni = metody.hodnota(promene.ZobrazeniMerenychDat.Ymin);
+				yhorni = metody.hodnota(promene.ZobrazeniMerenychDat.Ymax);
 			}
 			else if(ydolni>yhorni)
 			{

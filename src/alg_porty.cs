@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Xml;
 
 namespace Vyvojove_prostredi_FENVENO
 {
@@ -23,21 +22,7 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			InitializeComponent();
 			
-			//PoziceOken ---------
-			string cesta = "AlgPorty";
-			XmlDocument doc = new XmlDocument();
-			doc.Load("PoziceOken.xml");
-			XmlNode node;
-			XmlElement root = doc.DocumentElement;
-
-			node = root.SelectSingleNode(cesta+ "/XSize");	int XSize = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/YSize");	int YSize = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/XPosition");	int XPos = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/YPosition");	int YPos = Convert.ToInt32(node.LastChild.Value);
-			
-			this.ClientSize = new Size(XSize, YSize);
-			this.Location = new Point(XPos, YPos);
-			//----------
+			metody.nactipozici(this, "AlgPorty");
 			
 			// MainForm raises no flag when it opens this window: the first tick fills it.
 			promene.data.prepoctidata = true;
@@ -47,19 +32,7 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			promene.ZavreniOknaPorty = true;	//okno je zavřeno
 			
-			//PoziceOken ---------
-			string cesta = "AlgPorty";
-			XmlDocument doc = new XmlDocument();
-			doc.Load("PoziceOken.xml");
-			XmlNode node;
-			XmlElement root = doc.DocumentElement;
-			
-			node = root.SelectSingleNode(cesta + "/XSize");     node.LastChild.InnerText = (ClientSize.Width).ToString();
-			node = root.SelectSingleNode(cesta + "/YSize");     node.LastChild.InnerText = (ClientSize.Height).ToString();
-			node = root.SelectSingleNode(cesta + "/XPosition"); node.LastChild.InnerText = (Location.X).ToString();
-			node = root.SelectSingleNode(cesta + "/YPosition"); node.LastChild.InnerText = (Location.Y).ToString();
-			doc.Save("PoziceOken.xml");
-			//-------
+			metody.ulozpozici(this, "AlgPorty");
 			
 			if (disposing)
 			{
@@ -74,13 +47,7 @@ namespace Vyvojove_prostredi_FENVENO
 		/// <summary>A grey caption at column x of row r (row -1 is the heading).</summary>
 		void popis(string text, int x, int r, int sirka)
 		{
-			TextBox popis1 = new TextBox();
-			popis1.BackColor = System.Drawing.SystemColors.InactiveBorder;
-			popis1.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			popis1.Location = new System.Drawing.Point(x, 59+r*25);
-			popis1.Size = new System.Drawing.Size(sirka, 13);
-			popis1.Text = text;
-			Controls.Add(popis1);
+			metody.popisek(this, text, x, 59+r*25, sirka);
 		}
 		
 		/// <summary>An edit box at column x of row r; its Tag holds the index it edits.</summary>

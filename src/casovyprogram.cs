@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Xml;
 
 namespace Vyvojove_prostredi_FENVENO
 {
@@ -23,21 +22,7 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			InitializeComponent();
 			
-			//PoziceOken ---------
-			string cesta = "CasovyProgram";
-			XmlDocument doc = new XmlDocument();
-			doc.Load("PoziceOken.xml");
-			XmlNode node;
-			XmlElement root = doc.DocumentElement;
-			
-			node = root.SelectSingleNode(cesta+ "/XSize");	int XSize = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/YSize");	int YSize = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/XPosition");	int XPos = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/YPosition");	int YPos = Convert.ToInt32(node.LastChild.Value);
-			
-			this.ClientSize = new Size(XSize, YSize);
-			this.Location = new Point(XPos, YPos);
-			//----------
+			metody.nactipozici(this, "CasovyProgram");
 		}
 		
 		private void InitializeComponent()
@@ -62,12 +47,12 @@ namespace Vyvojove_prostredi_FENVENO
 			Controls.Add(den);
 			den.SelectedIndexChanged += new EventHandler(VyberChanged);
 			
-			Popisek("Doba", 40, 45, 60);
-			Popisek("Nastavovaná hodnota", 245, 45, 120);
+			metody.popisek(this, "Doba", 40, 45, 60);
+			metody.popisek(this, "Nastavovaná hodnota", 245, 45, 120);
 			
 			for (int r = 0; r < 10; r++)
 			{
-				Popisek((r+1).ToString(), 10, 72+r*26, 25);
+				metody.popisek(this, (r+1).ToString(), 10, 72+r*26, 25);
 				for (int k = 0; k < 4; k++)
 				{
 					doba[r,k] = new NumericUpDown();
@@ -103,34 +88,11 @@ namespace Vyvojove_prostredi_FENVENO
 			this.PerformLayout();
 		}
 		
-		void Popisek(string text, int x, int y, int sirka)
-		{
-			TextBox popisek = new TextBox();
-			popisek.BackColor = System.Drawing.SystemColors.InactiveBorder;
-			popisek.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			popisek.Location = new Point(x, y);
-			popisek.Size = new Size(sirka, 13);
-			popisek.Text = text;
-			Controls.Add(popisek);
-		}
-		
 		protected override void Dispose(bool disposing)
 		{
 			promene.ZavreniOknaCasovyProgram = true;	//okno je zavřeno
 			
-			//PoziceOken ---------
-			string cesta = "CasovyProgram";
-			XmlDocument doc = new XmlDocument();
-			doc.Load("PoziceOken.xml");
-			XmlNode node;
-			XmlElement root = doc.DocumentElement;
-			
-			node = root.SelectSingleNode(cesta + "/XSize");     node.LastChild.InnerText = (ClientSize.Width).ToString();
-			node = root.SelectSingleNode(cesta + "/YSize");     node.LastChild.InnerText = (ClientSize.Height).ToString();
-			node = root.SelectSingleNode(cesta + "/XPosition"); node.LastChild.InnerText = (Location.X).ToString();
-			node = root.SelectSingleNode(cesta + "/YPosition"); node.LastChild.InnerText = (Location.Y).ToString();
-			doc.Save("PoziceOken.xml");
-			//-------
+			metody.ulozpozici(this, "CasovyProgram");
 			
 			if (disposing)
 			{

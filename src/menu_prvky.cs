@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Xml;
 
 namespace Vyvojove_prostredi_FENVENO
 {
@@ -21,40 +20,14 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			InitializeComponent();
 			
-			//PoziceOken ---------
-			string cesta = "MenuPrvky";
-			XmlDocument doc = new XmlDocument();
-			doc.Load("PoziceOken.xml");
-			XmlNode node;
-			XmlElement root = doc.DocumentElement;
-
-			node = root.SelectSingleNode(cesta+ "/XSize");	int XSize = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/YSize");	int YSize = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/XPosition");	int XPos = Convert.ToInt32(node.LastChild.Value);
-			node = root.SelectSingleNode(cesta+ "/YPosition");	int YPos = Convert.ToInt32(node.LastChild.Value);
-			
-			this.ClientSize = new Size(XSize, YSize);
-			this.Location = new Point(XPos, YPos);
-			//----------
+			metody.nactipozici(this, "MenuPrvky");
 		}
 		
 		protected override void Dispose(bool disposing)
 		{
 			promene.ZavreniOknaMenuPrvky = true;	//okno je zavřeno
 			
-			//PoziceOken ---------
-			string cesta = "MenuPrvky";
-			XmlDocument doc = new XmlDocument();
-			doc.Load("PoziceOken.xml");
-			XmlNode node;
-			XmlElement root = doc.DocumentElement;
-			
-			node = root.SelectSingleNode(cesta + "/XSize");     node.LastChild.InnerText = (ClientSize.Width).ToString();
-			node = root.SelectSingleNode(cesta + "/YSize");     node.LastChild.InnerText = (ClientSize.Height).ToString();
-			node = root.SelectSingleNode(cesta + "/XPosition"); node.LastChild.InnerText = (Location.X).ToString();
-			node = root.SelectSingleNode(cesta + "/YPosition"); node.LastChild.InnerText = (Location.Y).ToString();
-			doc.Save("PoziceOken.xml");
-			//-------
+			metody.ulozpozici(this, "MenuPrvky");
 			
 			if (disposing)
 			{
@@ -87,13 +60,7 @@ namespace Vyvojove_prostredi_FENVENO
 			for (int i = 0; i < 200; i++)
 			{
 				// cislo
-				TextBox textbox1 = new TextBox();
-				textbox1.BackColor = System.Drawing.SystemColors.InactiveBorder;
-				textbox1.BorderStyle = System.Windows.Forms.BorderStyle.None;
-				textbox1.Location = new System.Drawing.Point(5, 35+i*25);
-				textbox1.Size = new System.Drawing.Size(25, 13);
-				textbox1.Text = (i+1).ToString();
-				Controls.Add(textbox1);
+				metody.popisek(this, (i+1).ToString(), 5, 35+i*25, 25);
 				// text prvku
 				text1[i] = new TextBox();
 				text1[i].Font = new Font("Courier New", 9.75F, System.Drawing.FontStyle.Bold,
@@ -131,15 +98,7 @@ namespace Vyvojove_prostredi_FENVENO
 			string[] nadpisy = {"Text", "Skupina", "Data", "Kurzor", "Typ", "Minimum", "Maximum"};
 			int[] x = {96, 260, 450, 574, 624, 674, 724};
 			for (int j = 0; j < 7; j++)
-			{
-				TextBox nadpis = new TextBox();
-				nadpis.BackColor = System.Drawing.SystemColors.InactiveBorder;
-				nadpis.BorderStyle = System.Windows.Forms.BorderStyle.None;
-				nadpis.Location = new System.Drawing.Point(x[j], 12);
-				nadpis.Size = new System.Drawing.Size(45, 13);
-				nadpis.Text = nadpisy[j];
-				Controls.Add(nadpis);
-			}
+				metody.popisek(this, nadpisy[j], x[j], 12, 45);
 			
 			timer1.Enabled = true;
 			timer1.Interval = 500;
@@ -224,14 +183,7 @@ namespace Vyvojove_prostredi_FENVENO
 				for (int j = 1; j < 33; j++)
 					skupiny[j] = j.ToString()+" "+promene.menunadpisy.nadpisy[j-1,0]+" "+promene.menunadpisy.nadpisy[j-1,1];
 				// Item index equals address, as in menu_chyby: 1-82 IN, 83-141 OUT, 142-251 R.
-				object[] adresy = new object[252];
-				adresy[0] = "--- nastavovaná hodnota";
-				for (int j = 1; j < 252; j++)
-				{
-					if (j < 83) adresy[j] = j.ToString()+" IN"+j.ToString()+" "+promene.data.nazev[j];
-					else if (j < 142) adresy[j] = j.ToString()+" OUT"+(j-82).ToString()+" "+promene.data.nazev[j];
-					else adresy[j] = j.ToString()+" R"+(j-141).ToString()+" "+promene.data.nazev[j];
-				}
+				object[] adresy = metody.seznamadres("--- nastavovaná hodnota");
 				
 				for (int i = 0; i < 200; i++)
 				{

@@ -21,13 +21,13 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			InitializeComponent();
 			
-			simulace.nactipozici(this, "MenuSimulace");
+			metody.nactipozici(this, "MenuSimulace");
 		}
 		
 		protected override void Dispose(bool disposing)
 		{ // uvolnění zdroje při uzavření okna
 			promene.ZavreniOknaMenuSimulace = true;
-			simulace.ulozpozici(this, "MenuSimulace");
+			metody.ulozpozici(this, "MenuSimulace");
 			
 			if( disposing )
 			{
@@ -99,7 +99,7 @@ namespace Vyvojove_prostredi_FENVENO
 						}
 						// Set value k+1 where the item has no data address.
 						int hodnota = promene.menuprvky.datovaadresa[k] == 0 ? promene.simulace.nastavovanehodnoty[k] : promene.simulace.promene[promene.menuprvky.datovaadresa[k]];
-						radky.Add("  " + promene.menuprvky.prvky[k].PadRight(24) + " " + simulace.zobraz(hodnota));
+						radky.Add("  " + promene.menuprvky.prvky[k].PadRight(24) + " " + metody.hodnota(hodnota).ToString());
 					}
 				}
 				textBox1.Lines = radky.ToArray();

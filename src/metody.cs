@@ -1,4 +1,6 @@
 using System;
+using System.Windows.Forms;
+using System.Xml;
 
 namespace Vyvojove_prostredi_FENVENO
 {
@@ -725,5 +727,84 @@ namespace Vyvojove_prostredi_FENVENO
         /// only the first 100.
         /// </summary>
         public static int[]	CharArray = new int[160];
+		
+		/// <summary>Size and position of a window from its PoziceOken.xml section.</summary>
+		public static void nactipozici(Form okno, string JmenoCteneho)
+		{
+			XmlDocument doc1 = new XmlDocument();
+			doc1.Load("PoziceOken.xml");
+			
+			XmlNode xnode;
+			XmlNode xRoot = doc1.DocumentElement;
+			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/XSize");
+			int xsize = Convert.ToInt32(xnode.LastChild.Value);
+			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YSize");
+			int ysize = Convert.ToInt32(xnode.LastChild.Value);
+			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/XPosition");
+			int xpos = Convert.ToInt32(xnode.LastChild.Value);
+			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YPosition");
+			int ypos = Convert.ToInt32(xnode.LastChild.Value);
+			
+			okno.ClientSize = new System.Drawing.Size(xsize, ysize);
+			okno.Location = new System.Drawing.Point(xpos,ypos);
+		}
+		
+		/// <summary>Size and position of a window back to its PoziceOken.xml section.</summary>
+		public static void ulozpozici(Form okno, string JmenoCteneho)
+		{
+			XmlDocument doc1 = new XmlDocument();
+			doc1.Load("PoziceOken.xml");
+			
+			XmlNode xnode;
+			XmlNode xRoot = doc1.DocumentElement;
+			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/XSize");
+			xnode.LastChild.InnerText = okno.ClientSize.Width.ToString();
+			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YSize");
+			xnode.LastChild.InnerText = okno.ClientSize.Height.ToString();
+			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/XPosition");
+			xnode.LastChild.InnerText = okno.Location.X.ToString();
+			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YPosition");
+			xnode.LastChild.InnerText = okno.Location.Y.ToString();
+			doc1.Save("PoziceOken.xml");
+		}
+		
+		/// <summary>Data address a (1..251) as the lists show it: 1-82 IN, 83-141 OUT, 142-251 R.</summary>
+		public static string adresa(int a)
+		{
+			if (a < 83) return a.ToString()+" IN"+a.ToString();
+			if (a < 142) return a.ToString()+" OUT"+(a-82).ToString();
+			return a.ToString()+" R"+(a-141).ToString();
+		}
+		
+		/// <summary>
+		/// Items of a list of data addresses with their names, item index = address; entry 0 is
+		/// the window's own text.
+		/// </summary>
+		public static object[] seznamadres(string nula)
+		{
+			object[] adresy = new object[252];
+			adresy[0] = nula;
+			for (int a = 1; a < 252; a++)
+				adresy[a] = adresa(a)+" "+promene.data.nazev[a];
+			return adresy;
+		}
+		
+		/// <summary>The value of a word in the unit's encoding 32768 + 100*value.</summary>
+		public static double hodnota(int slovo)
+		{
+			return (slovo - 32768) / 100d;
+		}
+		
+		/// <summary>A grey caption on okno: text at x, y, sirka wide.</summary>
+		public static void popisek(Control okno, string text, int x, int y, int sirka)
+		{
+			TextBox popisek1 = new TextBox();
+			popisek1.BackColor = System.Drawing.SystemColors.InactiveBorder;
+			popisek1.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			popisek1.Location = new System.Drawing.Point(x, y);
+			popisek1.Size = new System.Drawing.Size(sirka, 13);
+			popisek1.Text = text;
+			okno.Controls.Add(popisek1);
+		}
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Xml;
 
 
 
@@ -30,7 +29,7 @@ namespace Vyvojove_prostredi_FENVENO
 		public simulace()
 		{
 			InitializeComponent();
-			nactipozici(this, "Simulace");
+			metody.nactipozici(this, "Simulace");
 			
 			// MainForm raises no flag when it opens this window: fill it now.
 			napln();
@@ -39,7 +38,7 @@ namespace Vyvojove_prostredi_FENVENO
 		protected override void Dispose(bool disposing)
 		{ // uvolnění zdroje při uzavření okna
 			promene.ZavreniOknaSimulace = true;
-			ulozpozici(this, "Simulace");
+			metody.ulozpozici(this, "Simulace");
 			
 			if( disposing )
 			{
@@ -49,46 +48,6 @@ namespace Vyvojove_prostredi_FENVENO
 				}
 			}
 			base.Dispose( disposing );
-		}
-		
-		/// <summary>Size and position of a window from its PoziceOken.xml section.</summary>
-		public static void nactipozici(Form okno, string JmenoCteneho)
-		{
-			XmlDocument doc1 = new XmlDocument();
-			doc1.Load("PoziceOken.xml");
-			
-			XmlNode xnode;
-			XmlNode xRoot = doc1.DocumentElement;
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/XSize");
-			int xsize = Convert.ToInt32(xnode.LastChild.Value);
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YSize");
-			int ysize = Convert.ToInt32(xnode.LastChild.Value);
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/XPosition");
-			int xpos = Convert.ToInt32(xnode.LastChild.Value);
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YPosition");
-			int ypos = Convert.ToInt32(xnode.LastChild.Value);
-			
-			okno.ClientSize = new System.Drawing.Size(xsize, ysize);
-			okno.Location = new System.Drawing.Point(xpos,ypos);
-		}
-		
-		/// <summary>Size and position of a window back to its PoziceOken.xml section.</summary>
-		public static void ulozpozici(Form okno, string JmenoCteneho)
-		{
-			XmlDocument doc1 = new XmlDocument();
-			doc1.Load("PoziceOken.xml");
-			
-			XmlNode xnode;
-			XmlNode xRoot = doc1.DocumentElement;
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/XSize");
-			xnode.LastChild.InnerText = okno.ClientSize.Width.ToString();
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YSize");
-			xnode.LastChild.InnerText = okno.ClientSize.Height.ToString();
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/XPosition");
-			xnode.LastChild.InnerText = okno.Location.X.ToString();
-			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YPosition");
-			xnode.LastChild.InnerText = okno.Location.Y.ToString();
-			doc1.Save("PoziceOken.xml");
 		}
 		
 		void InitializeComponent()
@@ -193,12 +152,6 @@ namespace Vyvojove_prostredi_FENVENO
 			return tab;
 		}
 		
-		/// <summary>The value of the unit's encoding 32768 + 100*value as a number.</summary>
-		public static string zobraz(int surova)
-		{
-			return ((surova - 32768) / 100d).ToString();
-		}
-		
 		// Rows anew from the names: every data address 1..251, the set values the objects can
 		// use (menu items with a group and no data address), the 44 counters.
 		void napln()
@@ -207,10 +160,7 @@ namespace Vyvojove_prostredi_FENVENO
 			dataGridView1.Rows.Clear();
 			for (int a = 1; a < 252; a++)
 			{
-				string adresa = "IN" + a;
-				if (a > 82) adresa = "OUT" + (a - 82);
-				if (a > 141) adresa = "R" + (a - 141);
-				dataGridView1.Rows[dataGridView1.Rows.Add(a + " " + adresa, promene.data.nazev[a], "")].Tag = a;
+				dataGridView1.Rows[dataGridView1.Rows.Add(metody.adresa(a), promene.data.nazev[a], "")].Tag = a;
 			}
 			dataGridView2.Rows.Clear();
 			for (int k = 0; k < 200; k++)
@@ -230,9 +180,9 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			naplnovani = true;
 			foreach (DataGridViewRow r in dataGridView1.Rows)
-				r.Cells[2].Value = zobraz(promene.simulace.promene[(int)r.Tag]);
+				r.Cells[2].Value = metody.hodnota(promene.simulace.promene[(int)r.Tag]).ToString();
 			foreach (DataGridViewRow r in dataGridView2.Rows)
-				r.Cells[2].Value = zobraz(promene.simulace.nastavovanehodnoty[(int)r.Tag]);
+				r.Cells[2].Value = metody.hodnota(promene.simulace.nastavovanehodnoty[(int)r.Tag]).ToString();
 			for (int n = 1; n < 45; n++)
 			{
 				dataGridView3.Rows[n - 1].Cells[2].Value = promene.simulace.ProvozniHodiny[n].ToString();
@@ -257,7 +207,7 @@ namespace Vyvojove_prostredi_FENVENO
 				if (promene.vymenadatmeziokny) promene.menusimulace.prepoctimenusimulace = true;
 			}
 			naplnovani = true;
-			r.Cells[2].Value = zobraz(pole[(int)r.Tag]);
+			r.Cells[2].Value = metody.hodnota(pole[(int)r.Tag]).ToString();
 			naplnovani = false;
 		}
 		
