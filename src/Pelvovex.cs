@@ -32,13 +32,7 @@ namespace Vyvojove_prostredi_FENVENO
 			{
 				metody.popisek(this, (i+1).ToString(), 10+(i/23)*110, 14+(i%23)*26, 25);
 				
-				hodnota[i] = new NumericUpDown();
-				hodnota[i].Minimum = 0;
-				hodnota[i].Maximum = 255;
-				hodnota[i].Location = new Point(40+(i/23)*110, 10+(i%23)*26);
-				hodnota[i].Size = new Size(55, 20);
-				Controls.Add(hodnota[i]);
-				hodnota[i].ValueChanged += new EventHandler(HodnotaChanged);
+				hodnota[i] = metody.ciselnepole(this, 255, 40+(i/23)*110, 10+(i%23)*26, 55, new EventHandler(HodnotaChanged));
 			}
 			
 			timer1.Enabled = true;

@@ -54,22 +54,8 @@ namespace Vyvojove_prostredi_FENVENO
 			{
 				metody.popisek(this, (r+1).ToString(), 10, 72+r*26, 25);
 				for (int k = 0; k < 4; k++)
-				{
-					doba[r,k] = new NumericUpDown();
-					doba[r,k].Minimum = 0;
-					doba[r,k].Maximum = 99;
-					doba[r,k].Location = new Point(40+k*50, 70+r*26);
-					doba[r,k].Size = new Size(45, 20);
-					Controls.Add(doba[r,k]);
-					doba[r,k].ValueChanged += new EventHandler(HodnotaChanged);
-				}
-				hodnota[r] = new NumericUpDown();
-				hodnota[r].Minimum = 0;
-				hodnota[r].Maximum = 65535;
-				hodnota[r].Location = new Point(245, 70+r*26);
-				hodnota[r].Size = new Size(80, 20);
-				Controls.Add(hodnota[r]);
-				hodnota[r].ValueChanged += new EventHandler(HodnotaChanged);
+					doba[r,k] = metody.ciselnepole(this, 99, 40+k*50, 70+r*26, 45, new EventHandler(HodnotaChanged));
+				hodnota[r] = metody.ciselnepole(this, 65535, 245, 70+r*26, 80, new EventHandler(HodnotaChanged));
 			}
 			
 			timer1.Enabled = true;

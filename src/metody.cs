@@ -806,5 +806,18 @@ namespace Vyvojove_prostredi_FENVENO
 			popisek1.Text = text;
 			okno.Controls.Add(popisek1);
 		}
+		
+		/// <summary>A number box 0..maximum on okno at x, y, sirka wide; zmena gets its changes.</summary>
+		public static NumericUpDown ciselnepole(Control okno, int maximum, int x, int y, int sirka, EventHandler zmena)
+		{
+			NumericUpDown pole = new NumericUpDown();
+			pole.Minimum = 0;
+			pole.Maximum = maximum;
+			pole.Location = new System.Drawing.Point(x, y);
+			pole.Size = new System.Drawing.Size(sirka, 20);
+			okno.Controls.Add(pole);
+			pole.ValueChanged += zmena;
+			return pole;
+		}
     }
 }
