@@ -75,9 +75,14 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			}
 		}
 
-		static void Udalosti()
+		/// <summary>Lets the windows handle their messages until the condition holds (at most 2 s).</summary>
+		static void Udalosti(Func<bool> podminka)
 		{
-			for (int k = 0; k < 5; k++) Application.DoEvents();
+			for (int k = 0; k < 200 && !podminka(); k++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
 		}
 
 		[Fact]
@@ -87,34 +92,35 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			using (MainForm okno = new MainForm())
 			{
 				okno.Show();
-				Udalosti();
+				Udalosti(() => okno.Visible);
 				// Terminál: caption with a Czech letter, opened and closed through FindWindow and SendMessage
 				ToolStripMenuItem polozka = Pomocnik.Pole<ToolStripMenuItem>(okno, "terminálPřiřazeníPrvkůToolStripMenuItem");
 				polozka.PerformClick();
-				Udalosti();
+				Udalosti(() => MainForm.FindWindow(null, "Terminál") != 0);
 				Assert.True(polozka.Checked);
 				Assert.False(promene.ZavreniOknaTerminal);
 				Assert.NotEqual(0, MainForm.FindWindow(null, "Terminál"));
 
 				polozka.PerformClick();
-				Udalosti();
+				Udalosti(() => promene.ZavreniOknaTerminal);
+				Pomocnik.Zavolej(okno, "Timer1Tick");
 				Assert.False(polozka.Checked);
 				Assert.True(promene.ZavreniOknaTerminal);
 				Assert.Equal(0, MainForm.FindWindow(null, "Terminál"));
 
 				// A window the user closed himself is opened again by the next click.
 				okno.nadpisyMenuToolStripMenuItem.PerformClick();
-				Udalosti();
+				Udalosti(() => MainForm.FindWindow(null, "Názvy skupin menu") != 0);
 				foreach (Form f in Application.OpenForms) if (f is menu_nadpisy) { f.Close(); break; }
-				Udalosti();
+				Udalosti(() => promene.ZavreniOknaMenuNadpisy);
 				Pomocnik.Zavolej(okno, "Timer1Tick");
 				Assert.False(okno.nadpisyMenuToolStripMenuItem.Checked);
 				okno.nadpisyMenuToolStripMenuItem.PerformClick();
-				Udalosti();
+				Udalosti(() => MainForm.FindWindow(null, "Názvy skupin menu") != 0);
 				Assert.True(okno.nadpisyMenuToolStripMenuItem.Checked);
 				Assert.NotEqual(0, MainForm.FindWindow(null, "Názvy skupin menu"));
 				okno.nadpisyMenuToolStripMenuItem.PerformClick();
-				Udalosti();
+				Udalosti(() => promene.ZavreniOknaMenuNadpisy);
 				Assert.True(promene.ZavreniOknaMenuNadpisy);
 			}
 		}
