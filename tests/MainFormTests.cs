@@ -126,6 +126,24 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 		}
 
 		[Fact]
+		public void ZobrazitKonfiguraciOtevreVypisSouboru()
+		{
+			Pomocnik.Start();
+			using (MainForm okno = new MainForm())
+			{
+				Pomocnik.Pole<ToolStripMenuItem>(okno, "zobrazitKonfiguraciToolStripMenuItem").PerformClick();
+				zobrazenikonfigurace vypis = null;
+				foreach (Form f in Application.OpenForms) if (f is zobrazenikonfigurace) vypis = (zobrazenikonfigurace)f;
+				Assert.NotNull(vypis);
+				promene.stringsouboru = "menu - prvky";
+				promene.aktualizacezobrazeni = true;
+				Pomocnik.Zavolej(vypis, "Timer1Tick");
+				Assert.Equal("menu - prvky", Pomocnik.Pole<TextBox>(vypis, "textBox1").Text);
+				vypis.Close();
+			}
+		}
+
+		[Fact]
 		public void KonecUloziVelikostAPoziciOkna()
 		{
 			Pomocnik.Start();
