@@ -781,6 +781,8 @@ namespace Vyvojove_prostredi_FENVENO
 		}
 		void ZobrazitKonfiguraciToolStripMenuItemClick(object sender, EventArgs e)
 		{
+			metody.vypocetpolesouboru();
+			promene.aktualizacezobrazeni=true;
 			zobrazenikonfigurace f = new zobrazenikonfigurace();
 			f.Show();
 		}

@@ -19,7 +19,7 @@ namespace Vyvojove_prostredi_FENVENO
 			// so a later request still shows on the next tick.
 			if (promene.aktualizacezobrazeni == true) {
 				promene.aktualizacezobrazeni = false;
-				textBox1.Text = promene.stringsouboru;
+				textBox1.Text = promene.Csoubor;
 			}
 			
 		}

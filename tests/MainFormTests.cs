@@ -126,19 +126,20 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 		}
 
 		[Fact]
-		public void ZobrazitKonfiguraciOtevreVypisSouboru()
+		public void ZobrazitKonfiguraciUkazeVypisZKonfigurace()
 		{
 			Pomocnik.Start();
 			using (MainForm okno = new MainForm())
 			{
+				promene.menunadpisy.nadpisy[7, 0] = "Kotel K2";
 				Pomocnik.Pole<ToolStripMenuItem>(okno, "zobrazitKonfiguraciToolStripMenuItem").PerformClick();
 				zobrazenikonfigurace vypis = null;
 				foreach (Form f in Application.OpenForms) if (f is zobrazenikonfigurace) vypis = (zobrazenikonfigurace)f;
 				Assert.NotNull(vypis);
-				promene.stringsouboru = "menu - prvky";
-				promene.aktualizacezobrazeni = true;
 				Pomocnik.Zavolej(vypis, "Timer1Tick");
-				Assert.Equal("menu - prvky", Pomocnik.Pole<TextBox>(vypis, "textBox1").Text);
+				string text = Pomocnik.Pole<TextBox>(vypis, "textBox1").Text;
+				Assert.Contains("konfigurační soubor pro FENVENO", text);
+				Assert.Contains("// Kotel K2", text);
 				vypis.Close();
 			}
 		}
