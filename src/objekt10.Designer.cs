@@ -1605,7 +1605,7 @@ namespace Vyvojove_prostredi_FENVENO
                 for (int i = 0; i < 655; i++)
                     this.comboBox26.Items.Add((1 + i / 100f).ToString() + " ");
                 this.comboBox26.SelectedIndex = promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 17] + ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 18] & 3) << 8);
-                this.comboBox24.SelectedIndex = promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 17] + ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 18] & 3) << 8);
+                this.comboBox24.SelectedIndex = promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 17] + ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 18] & 3) << 8) - 1;
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 18] & 192) == 128)
             {

@@ -96,6 +96,61 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			Assert.Equal(37768, promene.simulace.promene[83]);
 		}
 
+		/// <summary>Selects row radek; the old panel's timer runs before the new one's, then the new panel is returned.</summary>
+		static Control Vyber(alg_obekty okno, int radek, Control stary)
+		{
+			Pomocnik.Pole<RadioButton[]>(okno, "radioButton1")[radek].Checked = true;
+			Pomocnik.Zavolej(okno, "Timer3Tick");
+			if (stary != null) Pomocnik.Zavolej(stary, "Timer1Tick");
+			Control panel = okno.groupBox1.Controls[0];
+			Pomocnik.Zavolej(panel, "Timer1Tick");
+			return panel;
+		}
+
+		[Fact]
+		public void DvaObjektyStejnehoTypuUkazujiKazdySvouPodminku()
+		{
+			Pomocnik.Start();
+			promene.data.nazev[142] = "Porucha";
+			promene.data.nazev[143] = "Tlak";
+			for (int i = 1; i < 3; i++)
+			{
+				promene.obekty.cisloobektu[i] = 2;
+				promene.obekty.parametryobektu[i, 0] = (byte)(141 + i);
+				promene.obekty.parametryobektu[i, 1] = 0x80;
+			}
+			using (alg_obekty okno = Otevri(0))
+			{
+				Control panel = null;
+				foreach (int radek in new[] { 1, 2, 1 })
+				{
+					panel = Vyber(okno, radek, panel);
+					Assert.StartsWith((141 + radek).ToString() + " R", Radek<ComboBox>(panel, "hodnoty", 0).Text);
+				}
+			}
+		}
+
+		[Fact]
+		public void PanelEkvitermyNemeniParametry()
+		{
+			Pomocnik.Start();
+			promene.obekty.cisloobektu[3] = 10;
+			// N as a constant 3.00: list index 200, stored as 201.
+			promene.obekty.parametryobektu[3, 17] = 201;
+			promene.obekty.parametryobektu[3, 18] = 64;
+			byte[] pred = Parametry(3, 20);
+			using (alg_obekty okno = Otevri(0))
+			{
+				Pomocnik.Pole<RadioButton[]>(okno, "radioButton1")[3].Checked = true;
+				Pomocnik.Zavolej(okno, "Timer3Tick");
+				// The new panel's own defaults raise filechange; showing the object must not.
+				promene.filechange = false;
+				Pomocnik.Zavolej(okno.groupBox1.Controls[0], "Timer1Tick");
+			}
+			Assert.Equal(pred, Parametry(3, 20));
+			Assert.False(promene.filechange);
+		}
+
 		[Theory]
 		[InlineData("SpojitýNeboBinárníVýstupSNastavitelnýmiParametryToolStripMenuItemClick")]
 		[InlineData("SpojitýVýstupToolStripMenuItemClick")]
