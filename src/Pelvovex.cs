@@ -73,9 +73,11 @@ namespace Vyvojove_prostredi_FENVENO
 			if (promene.menuPelvovex.prepoctimenuPelvovex)
 				return;
 			promene.filechange = true;
+			// Only the edited box: the others may still show data replaced by a load.
 			for (int i = 0; i < 69; i++)
 			{
-				promene.menuPelvovex.PolePelvovex[i] = (byte)hodnota[i].Value;
+				if (hodnota[i] == sender)
+					promene.menuPelvovex.PolePelvovex[i] = (byte)hodnota[i].Value;
 			}
 		}
 		

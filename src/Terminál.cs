@@ -89,7 +89,7 @@ namespace Vyvojove_prostredi_FENVENO
 			// The unit keeps a byte: anything but 0..255 shows the stored number again.
 			if (!int.TryParse(Convert.ToString(bunka.Value), out hodnota) || hodnota < 0 || hodnota > 255)
 			{
-				bunka.Value = promene.Terminal.Tabulka[e.RowIndex, e.ColumnIndex-1];
+				bunka.Value = promene.Terminal.Tabulka[e.RowIndex, e.ColumnIndex-1].ToString();
 				return;
 			}
 			if (hodnota == promene.Terminal.Tabulka[e.RowIndex, e.ColumnIndex-1])
@@ -109,7 +109,8 @@ namespace Vyvojove_prostredi_FENVENO
 					tabulka[0, i].Value = (i+1).ToString() + " " + promene.menuprvky.prvky[i];
 					for (int j = 0; j < 20; j++)
 					{
-						tabulka[j+1, i].Value = promene.Terminal.Tabulka[i, j];
+						// As text, so that the grid hands anything typed to TabulkaCellValueChanged.
+						tabulka[j+1, i].Value = promene.Terminal.Tabulka[i, j].ToString();
 					}
 				}
 				promene.Terminal.prepoctiData = false;

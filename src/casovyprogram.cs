@@ -113,13 +113,16 @@ namespace Vyvojove_prostredi_FENVENO
 			promene.filechange = true;
 			int p = program.SelectedIndex;
 			int d = den.SelectedIndex;
+			// Only the edited box: the others may still show data replaced by Nová konfigurace.
 			for (int r = 0; r < 10; r++)
 			{
 				for (int k = 0; k < 4; k++)
 				{
-					promene.CasovyProgram.CasovyProgramHodnoty[p,d,r,k] = (byte)doba[r,k].Value;
+					if (doba[r,k] == sender)
+						promene.CasovyProgram.CasovyProgramHodnoty[p,d,r,k] = (byte)doba[r,k].Value;
 				}
-				promene.CasovyProgram.nastavovanehodnoty[p,d,r] = (int)hodnota[r].Value;
+				if (hodnota[r] == sender)
+					promene.CasovyProgram.nastavovanehodnoty[p,d,r] = (int)hodnota[r].Value;
 			}
 		}
 		

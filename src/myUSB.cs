@@ -439,9 +439,10 @@ namespace Vyvojove_prostredi_FENVENO
                                             }//uložení paketu do nuloveho pole
                                         }
                                         USBdataOut[0] = (byte)(((byte)1) | ((byte)((byte)(IndexPaketu << 1) & 0xff)));
-                                        // Indexes 1..1400 are sent, which is exactly 1400 * 60 =
-                                        // 84000 bytes, the size Button4Click encodes.
-                                        if (IndexPaketu > 1400)
+                                        // Indexes 2..1401 carry CasProg from (index - 2) * 60,
+                                        // which is exactly 1400 * 60 = 84000 bytes, the size
+                                        // Button4Click encodes.
+                                        if (IndexPaketu > 1401)
                                         {
                                             prikazUSB = 0;
                                             IndexPaketu = 0;

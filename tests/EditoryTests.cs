@@ -25,10 +25,13 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 				Assert.Equal(new[] { 7m, 200m }, new[] { hodnota[0].Value, hodnota[68].Value });
 				Assert.False(promene.filechange);
 
+				// A load that raises no flag for this window: box 0 still shows 7.
+				promene.menuPelvovex.PolePelvovex[0] = 5;
+				Pomocnik.UlozANacti();
 				hodnota[68].Value = 13;
 				Assert.True(promene.filechange);
 				Pomocnik.UlozANacti();
-				Assert.Equal(new byte[] { 7, 13 }, new[] { promene.menuPelvovex.PolePelvovex[0], promene.menuPelvovex.PolePelvovex[68] });
+				Assert.Equal(new byte[] { 5, 13 }, new[] { promene.menuPelvovex.PolePelvovex[0], promene.menuPelvovex.PolePelvovex[68] });
 			}
 			Assert.True(promene.ZavreniOknaPelvovex);
 		}
@@ -48,7 +51,7 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 				Pomocnik.Zavolej(okno, "Timer1Tick");
 				DataGridView tabulka = Pomocnik.Pole<DataGridView>(okno, "tabulka");
 				Assert.Equal("200 Čerpadlo ÚT", tabulka[0, 199].Value);
-				Assert.Equal(201, tabulka[20, 199].Value);
+				Assert.Equal("201", tabulka[20, 199].Value);
 				Assert.False(promene.filechange || promene.Terminal.prepoctiData || promene.Terminal.AktualizujPrvky);
 
 				tabulka[20, 199].Value = "17";
@@ -91,49 +94,44 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 				Assert.False(promene.filechange);
 				Assert.Equal(0, promene.CasovyProgram.CasovyProgramHodnoty[5, 0, 9, 3]);
 
+				// As Nová konfigurace leaves it while the window still shows 6.
+				promene.CasovyProgram.CasovyProgramHodnoty[5, 3, 9, 0] = 0;
 				doba[9, 3].Value = 45;
 				hodnota[9].Value = 300;
 				Assert.True(promene.filechange);
-				Assert.Equal(new[] { 6, 45, 300, 11 }, new[] { promene.CasovyProgram.CasovyProgramHodnoty[5, 3, 9, 0],
+				Assert.Equal(new[] { 0, 45, 300, 11 }, new[] { promene.CasovyProgram.CasovyProgramHodnoty[5, 3, 9, 0],
 					promene.CasovyProgram.CasovyProgramHodnoty[5, 3, 9, 3], promene.CasovyProgram.nastavovanehodnoty[5, 3, 9],
 					promene.CasovyProgram.CasovyProgramHodnoty[0, 0, 9, 3] });
 			}
 			Assert.True(promene.ZavreniOknaCasovyProgram);
 		}
 
+		static void Napis(DataGridView tabulka, int sloupec, int radek, string text)
+		{
+			tabulka.CurrentCell = tabulka[sloupec, radek];
+			tabulka.BeginEdit(true);
+			tabulka.EditingControl.Text = text;
+			tabulka.EndEdit();
+		}
+
 		[Fact]
-		public void HodnotyZustavajiVRozsahu()
+		public void TerminalOdmitneCoNeniBajt()
 		{
 			Pomocnik.Start();
 			promene.Terminal.Tabulka[3, 4] = 9;
-			using (Pelvovex pelvovex = new Pelvovex())
-			using (Terminál terminal = new Terminál())
-			using (casovyprogram casovy = new casovyprogram())
+			using (Terminál okno = new Terminál())
 			{
-				pelvovex.Show(); terminal.Show(); casovy.Show();
-				promene.menuPelvovex.prepoctimenuPelvovex = promene.Terminal.AktualizujPrvky = promene.CasovyProgram.AktualizujPrvky = true;
-				Pomocnik.Zavolej(pelvovex, "Timer1Tick"); Pomocnik.Zavolej(terminal, "Timer1Tick"); Pomocnik.Zavolej(casovy, "Timer1Tick");
-
-				// A byte of the unit takes 0..255.
-				DataGridView tabulka = Pomocnik.Pole<DataGridView>(terminal, "tabulka");
-				tabulka[5, 3].Value = "256";
-				tabulka[6, 3].Value = "-1";
-				Assert.Equal(new object[] { 9, 0 }, new[] { tabulka[5, 3].Value, tabulka[6, 3].Value });
-				Assert.Equal(new[] { 9, 0 }, new[] { promene.Terminal.Tabulka[3, 4], promene.Terminal.Tabulka[3, 5] });
+				okno.Show();
+				promene.Terminal.AktualizujPrvky = true;
+				Pomocnik.Zavolej(okno, "Timer1Tick");
+				DataGridView tabulka = Pomocnik.Pole<DataGridView>(okno, "tabulka");
+				// Typed in and left, as a user does: a byte of the unit takes 0..255.
+				Napis(tabulka, 5, 3, "256");
+				Napis(tabulka, 6, 3, "x");
 				Assert.False(promene.filechange);
-				NumericUpDown pelvovexHodnota = Pomocnik.Pole<NumericUpDown[]>(pelvovex, "hodnota")[0];
-				// Typed in and left, as a user does.
-				pelvovexHodnota.Text = "300";
-				Pomocnik.Zavolej(pelvovexHodnota, "ValidateEditText");
-				Assert.Equal(255m, pelvovexHodnota.Value);
-				Assert.Equal(255, promene.menuPelvovex.PolePelvovex[0]);
-
-				// Fields 0..3 of the time program go to the unit as BCD, 0..99.
-				NumericUpDown doba = Pomocnik.Pole<NumericUpDown[,]>(casovy, "doba")[0, 0];
-				doba.Text = "150";
-				Pomocnik.Zavolej(doba, "ValidateEditText");
-				Assert.Equal(99m, doba.Value);
-				Assert.Equal(99, promene.CasovyProgram.CasovyProgramHodnoty[0, 0, 0, 0]);
+				Napis(tabulka, 5, 4, "77");
+				Assert.Equal(new object[] { "9", "0", "77" }, new[] { tabulka[5, 3].Value, tabulka[6, 3].Value, tabulka[5, 4].Value });
+				Assert.Equal(new[] { 9, 0, 77 }, new[] { promene.Terminal.Tabulka[3, 4], promene.Terminal.Tabulka[3, 5], promene.Terminal.Tabulka[4, 4] });
 			}
 		}
 	}

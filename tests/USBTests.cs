@@ -33,12 +33,10 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			Pomocnik.Start();
 			byte[,,,] h = promene.CasovyProgram.CasovyProgramHodnoty;
 			int[,,] n = promene.CasovyProgram.nastavovanehodnoty;
-			// Program 199, day 6 is left out: the window never sends its last 60 bytes.
 			for (int p = 0; p < 200; p++)
 				for (int d = 0; d < 7; d++)
 					for (int r = 0; r < 10; r++)
 					{
-						if (p == 199 && d == 6) continue;
 						for (int f = 0; f < 4; f++) h[p, d, r, f] = (byte)((p + 3 * d + 7 * r + f) % 100);
 						n[p, d, r] = (p * 331 + d * 17 + r) % 65536;
 					}
