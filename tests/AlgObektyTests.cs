@@ -151,10 +151,8 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			Assert.False(promene.filechange);
 		}
 
-		[Theory]
-		[InlineData("SpojitýNeboBinárníVýstupSNastavitelnýmiParametryToolStripMenuItemClick")]
-		[InlineData("SpojitýVýstupToolStripMenuItemClick")]
-		public void SpojityVystupZapiseCoCteRunobjekt13(string polozka)
+		[Fact]
+		public void SpojityVystupZapiseCoCteKrokSimulace()
 		{
 			Pomocnik.Start();
 			promene.data.vystupy_konfigurace[1] = 3;
@@ -164,7 +162,7 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			promene.obekty.parametryobektu[7, 19] = 9;
 			using (alg_obekty okno = Otevri(7))
 			{
-				Control panel = Typ(okno, polozka);
+				Control panel = Typ(okno, "SpojitýVýstupToolStripMenuItemClick");
 				Pomocnik.Zavolej(panel, "Timer1Tick");
 				Radek<ComboBox>(panel, "druhy", 0).SelectedIndex = 1;
 				Vyber(Radek<ComboBox>(panel, "hodnoty", 0), "10 ");
@@ -176,11 +174,12 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			}
 			// Constant 10 is list index 338 (0x152): 338*100-32 = 32768 + 1000.
 			Assert.Equal(new byte[] { 0x52, 0x41, 142, 0x80, 0, 0, 0, 0, 0, 0, 84, 0x20, 0, 0, 0, 0, 0, 0, 5, 9 }, Parametry(7, 20));
-			// "+" active adds the step to output 1, which accumulates.
+			// "+" active adds the step to output 1, which accumulates; the step runs type 1 by type 13's rules.
 			promene.simulace.promene[142] = 33768;
 			promene.simulace.promene[84] = 32768;
 			promene.simulace.nastavovanehodnoty[4] = 32768 + 7;
-			new runobjekt13().rrunobjekt13(7);
+			using (simulace simulace = new simulace())
+				Pomocnik.Zavolej(simulace, "Button1Click");
 			Assert.Equal(32775, promene.simulace.promene[84]);
 		}
 

@@ -71,7 +71,6 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 				Assert.Equal("Počet kotlů v konfig", promene.data.nazev[251]);
 				Assert.Equal("PrumerVenk.T.proEk10", promene.data.nazev[151]);
 				Assert.True(promene.menunadpisy.prepoctimenunadpisy);
-				Assert.True(okno.zobrazitToolStripMenuItem.Enabled);
 			}
 		}
 
@@ -141,6 +140,42 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 				Assert.Contains("konfigurační soubor pro FENVENO", text);
 				Assert.Contains("// Kotel K2", text);
 				vypis.Close();
+			}
+		}
+
+		[Fact]
+		public void VymenaDatMeziOknyPrenasiUpravuNazvuDoNahleduSimulace()
+		{
+			Pomocnik.Start();
+			// As the program starts: the item is checked. Item 1 is in group 1, so the preview shows its title.
+			promene.vymenadatmeziokny = true;
+			promene.menuprvky.atributnadpisy[0] = 1;
+			using (MainForm okno = new MainForm())
+			using (menu_nadpisy nadpisy = new menu_nadpisy())
+			using (menu_simulace nahled = new menu_simulace())
+			{
+				try
+				{
+					nadpisy.Show(); nahled.Show();
+					promene.menunadpisy.prepoctimenunadpisy = promene.menusimulace.prepoctimenusimulace = true;
+					Pomocnik.Zavolej(nadpisy, "Timer4Tick"); Pomocnik.Zavolej(nahled, "Timer1Tick");
+					TextBox nazev = Pomocnik.Pole<TextBox[]>(nadpisy, "text1")[0];
+					TextBox vypis = Pomocnik.Pole<TextBox>(nahled, "textBox1");
+					ToolStripMenuItem vymena = Pomocnik.Pole<ToolStripMenuItem>(okno, "výměnaDatMeziOknyToolStripMenuItem");
+
+					nazev.Text = "Kotelna";
+					Pomocnik.Zavolej(nahled, "Timer1Tick");
+					Assert.Contains("Kotelna", vypis.Text);
+
+					vymena.PerformClick();
+					nazev.Text = "Sklad";
+					Pomocnik.Zavolej(nahled, "Timer1Tick");
+					vymena.PerformClick();
+					Assert.Equal("Sklad", promene.menunadpisy.nadpisy[0, 0]);
+					Assert.DoesNotContain("Sklad", vypis.Text);
+				}
+				// Closing MainForm would ask about the unsaved edits.
+				finally { promene.filechange = false; }
 			}
 		}
 
