@@ -129,7 +129,7 @@ namespace Vyvojove_prostredi_FENVENO
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.AutoScroll = true;
 			this.AutoScrollMinSize = new System.Drawing.Size(1180, 55+110*25);
-			this.ClientSize = new System.Drawing.Size(1000, 600);
+			this.ClientSize = new System.Drawing.Size(1200, 600);
 			this.Location = new System.Drawing.Point(10, 10);
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.DoubleBuffered = true;

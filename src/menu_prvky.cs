@@ -108,7 +108,7 @@ namespace Vyvojove_prostredi_FENVENO
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.AutoScroll = true;
 			this.AutoScrollMinSize = new System.Drawing.Size(0, 31+200*25);
-			this.ClientSize = new System.Drawing.Size(775, 273);
+			this.ClientSize = new System.Drawing.Size(800, 273);
 			this.Location = new System.Drawing.Point(10, 10);
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.DoubleBuffered = true;
