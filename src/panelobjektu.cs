@@ -8,8 +8,8 @@ namespace Vyvojove_prostredi_FENVENO
 	/// <summary>
 	/// Common part of the parameter panels objekt1, objekt2 and objekt13. The panel lays out its
 	/// rows with operand, seznam, volba and cislo; each row is bound to bytes of the selected
-	/// object's row in parametryobektu. The timer fills the rows once, when the panel's flag
-	/// prepoctiobektyN is set, and disposes the panel once it is taken off or another type is drawn.
+	/// object's row in parametryobektu. The timer fills the rows when the panel's flag
+	/// prepoctiobektyN is set and disposes the panel once it is taken off or another type is drawn.
 	/// </summary>
 	public abstract class panelobjektu : UserControl
 	{
@@ -26,8 +26,6 @@ namespace Vyvojove_prostredi_FENVENO
 		protected List<NumericUpDown> cisla = new List<NumericUpDown>();
 		/// <summary>prekreslovaniobektu value the panel belongs to.</summary>
 		private int typ;
-		/// <summary>Set once the rows are filled; a later flag belongs to the panel that replaced this one.</summary>
-		private bool naplneno;
 
 		protected panelobjektu(int typ, string nadpis)
 		{
@@ -182,10 +180,10 @@ namespace Vyvojove_prostredi_FENVENO
 				timer1.Stop();
 				Dispose();
 			}
-			else if (prepocti && !naplneno)
+			// alg_obekty raises the flag only together with a new panel, so a panel still shown fills once.
+			else if (prepocti)
 			{
 				prekresli();
-				naplneno = true;
 				// Cleared after the refill, so the handlers ignore the changes it makes.
 				prepocti = false;
 			}
