@@ -208,9 +208,9 @@ namespace Vyvojove_prostredi_FENVENO
         {
             if (promene.obekty.zmenaobektu == true)
             {
-                // The panel is rebuilt from scratch on each selection change; the old controls are
-                // removed, not reused.
-                groupBox1.Controls.Clear();
+                // The panel is rebuilt from scratch on each selection change; the old panels are
+                // disposed, not reused, so their timers stop and only the new panel takes the flag.
+                while (groupBox1.Controls.Count > 0) groupBox1.Controls[0].Dispose();
                 promene.obekty.prekreslovaniobektu = 0;
                 // Object types 4 to 7 and 12 share one panel class and all set redraw code 4; only
                 // the labels differ. Type 7 marks arguments 1-5 as added and 6-9 as subtracted.

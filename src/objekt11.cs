@@ -55,8 +55,8 @@ namespace Vyvojove_prostredi_FENVENO
 			}
 
 
-			// A refresh runs only while prepoctiobekty11 is set and textBox1 reads "abc".
-			if ((promene.obekty.prepoctiobekty11) && (textBox1.Text == "abc"))
+			// A refresh runs only while prepoctiobekty11 is set and textBox5 reads "abc".
+			if ((promene.obekty.prepoctiobekty11) && (textBox5.Text == "abc"))
 			{
 				prekreslivysledekA();
 				prekresliA();
@@ -87,10 +87,10 @@ namespace Vyvojove_prostredi_FENVENO
   															   							       comboBox2.Items.Add("  ---");
 																					   		   comboBox2.SelectedIndex = 0;
 																					   		   // The constant list has the "  ---" placeholder at
-																					   		   // index 0, then 328 entries. Index n shows the
-																					   		   // number n-1, and the stored value is the index
+																					   		   // index 0, then 655 entries. Index n shows the
+																					   		   // number n-328, and the stored value is the index
 																					   		   // itself.
-																					   		   for (i = 327; i < 655; i++)
+																					   		   for (i = 0; i < 655; i++)
 																					  		     {
   																					           	   if (i == 327) comboBox2.Items.Add((i-327).ToString() + " OFF ");
   																					  		       if (i == 328) comboBox2.Items.Add((i-327).ToString() + " ON ");
@@ -99,7 +99,7 @@ namespace Vyvojove_prostredi_FENVENO
 																					   		   // The constant is 10 bits: byte 0 plus the low two
 																					   		   // bits of byte 1 as bits 8–9. For example, byte 0 =
 																					   		   // 0x2C and byte 1 = 0x41 give index 0x12C = 300,
-																					   		   // which shows "299".
+																					   		   // which shows "-28".
 																					   		   comboBox2.SelectedIndex = (promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0] + ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 1] & 0x03) <<8));
 																					  			  }
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 1] & 0xc0) == 0x80) {comboBox1.SelectedIndex = 2;
@@ -151,7 +151,7 @@ namespace Vyvojove_prostredi_FENVENO
 																					  			   comboBox4.Items.Clear();
   															   							       comboBox4.Items.Add("  ---");
 																					   		   comboBox4.SelectedIndex = 0;
-																					   		   for (i = 327; i < 655; i++)
+																					   		   for (i = 0; i < 655; i++)
 																					  		     {
   																					           	   if (i == 327) comboBox4.Items.Add((i-327).ToString() + " OFF ");
   																					  		       if (i == 328) comboBox4.Items.Add((i-327).ToString() + " ON ");
@@ -290,7 +290,7 @@ namespace Vyvojove_prostredi_FENVENO
 	   						   comboBox2.Items.Clear();
   								       comboBox2.Items.Add("  ---");
 						   		   comboBox2.SelectedIndex = 0;
-						   		   for (i = 327; i < 655; i++)
+						   		   for (i = 0; i < 655; i++)
 						  		     {
   						           	   if (i == 327) comboBox2.Items.Add((i-327).ToString() + " OFF ");
 						  		       if (i == 328) comboBox2.Items.Add((i-327).ToString() + " ON ");
@@ -336,7 +336,7 @@ namespace Vyvojove_prostredi_FENVENO
          {
 		     promene.filechange = true;
 	     // For a constant, the list index is the value. Its bits 8–9 go into byte 1 next to the
-	     // kind bits 0x40. Indices reach 328, so only bit 8 can ever be set.
+	     // kind bits 0x40. Indices reach 655, so bits 8 and 9 can both be set.
 	     if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 1] & 0xc0) == 0x40) { a = comboBox2.SelectedIndex;
 																		       promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0] = (byte) (a & 0xff);
 																			   promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 1] =  (byte) (0x40 | ((a & 0xff00)>>8)); }
@@ -370,7 +370,7 @@ namespace Vyvojove_prostredi_FENVENO
 	   						   comboBox4.Items.Clear();
   								       comboBox4.Items.Add("  ---");
 						   		   comboBox4.SelectedIndex = 0;
-						   		   for (i = 327; i < 655; i++)
+						   		   for (i = 0; i < 655; i++)
 						  		     {
   						           	   if (i == 327) comboBox4.Items.Add((i-327).ToString() + " OFF ");
 						  		       if (i == 328) comboBox4.Items.Add((i-327).ToString() + " ON ");

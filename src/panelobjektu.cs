@@ -9,7 +9,7 @@ namespace Vyvojove_prostredi_FENVENO
 	/// Common part of the parameter panels objekt1, objekt2 and objekt13. The panel lays out its
 	/// rows with operand, seznam, volba and cislo; each row is bound to bytes of the selected
 	/// object's row in parametryobektu. The timer fills the rows when the panel's flag
-	/// prepoctiobektyN is set and disposes the panel once it is taken off or another type is drawn.
+	/// prepoctiobektyN is set and disposes the panel once another type is drawn.
 	/// </summary>
 	public abstract class panelobjektu : UserControl
 	{
@@ -174,8 +174,8 @@ namespace Vyvojove_prostredi_FENVENO
 
 		protected void Timer1Tick(object sender, EventArgs e)
 		{
-			// Another type is drawn, or alg_obekty took the panel off for a new one: it is no longer shown.
-			if ((promene.obekty.prekreslovaniobektu != typ) || (Parent == null))
+			// Another type is drawn: the panel is no longer shown.
+			if (promene.obekty.prekreslovaniobektu != typ)
 			{
 				timer1.Stop();
 				Dispose();

@@ -60,12 +60,8 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 				{
 					Control panel = Typ(okno, t.Key);
 					Assert.IsType(t.Value, panel);
-					// The old panel goes on its own tick (objekt8 has no such rule).
-					if ((stary != null) && !(stary is objekt8))
-					{
-						Pomocnik.Zavolej(stary, "Timer1Tick");
-						Assert.True(stary.IsDisposed, stary.GetType().Name);
-					}
+					// The tick that shows the new panel disposes the old one, objekt8 included.
+					if (stary != null) Assert.True(stary.IsDisposed, stary.GetType().Name);
 					stary = panel;
 				}
 			}
@@ -96,28 +92,27 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			Assert.Equal(37768, promene.simulace.promene[83]);
 		}
 
-		/// <summary>Selects row radek; the old panel's timer runs before the new one's, then the new panel is returned.</summary>
+		/// <summary>Selects row radek; the old panel's timer, if still running, ticks before the new one's, then the new panel is returned.</summary>
 		static Control Vyber(alg_obekty okno, int radek, Control stary)
 		{
 			Pomocnik.Pole<RadioButton[]>(okno, "radioButton1")[radek].Checked = true;
 			Pomocnik.Zavolej(okno, "Timer3Tick");
-			if (stary != null) Pomocnik.Zavolej(stary, "Timer1Tick");
+			if ((stary != null) && !stary.IsDisposed) Pomocnik.Zavolej(stary, "Timer1Tick");
 			Control panel = okno.groupBox1.Controls[0];
 			Pomocnik.Zavolej(panel, "Timer1Tick");
 			return panel;
 		}
 
 		[Fact]
-		public void DvaObjektyStejnehoTypuUkazujiKazdySvouPodminku()
+		public void DvaObjektyStejnehoTypuUkazujiKazdySvujParametr()
 		{
 			Pomocnik.Start();
-			promene.data.nazev[142] = "Porucha";
-			promene.data.nazev[143] = "Tlak";
+			// Ekvitermní křivka, TMAX a constant: 80 in object 1 (index 408), 90 in object 2.
 			for (int i = 1; i < 3; i++)
 			{
-				promene.obekty.cisloobektu[i] = 2;
-				promene.obekty.parametryobektu[i, 0] = (byte)(141 + i);
-				promene.obekty.parametryobektu[i, 1] = 0x80;
+				promene.obekty.cisloobektu[i] = 10;
+				promene.obekty.parametryobektu[i, 0] = (byte)((398 + 10 * i) & 0xff);
+				promene.obekty.parametryobektu[i, 1] = 0x41;
 			}
 			using (alg_obekty okno = Otevri(0))
 			{
@@ -125,9 +120,56 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 				foreach (int radek in new[] { 1, 2, 1 })
 				{
 					panel = Vyber(okno, radek, panel);
-					Assert.StartsWith((141 + radek).ToString() + " R", Radek<ComboBox>(panel, "hodnoty", 0).Text);
+					Assert.Equal((70 + 10 * radek).ToString() + " ", Pomocnik.Pole<ComboBox>(panel, "comboBox2").Text);
 				}
 			}
+		}
+
+		[Fact]
+		public void KalorimetrUkazeAZapiseDruhT1()
+		{
+			Pomocnik.Start();
+			promene.data.vstupy_konfigurace[1] = 1;
+			promene.obekty.cisloobektu[2] = 11;
+			promene.obekty.parametryobektu[2, 0] = 1;
+			promene.obekty.parametryobektu[2, 1] = 0x80;
+			using (alg_obekty okno = Otevri(0))
+			{
+				Control panel = Vyber(okno, 2, null);
+				ComboBox druh = Pomocnik.Pole<ComboBox>(panel, "comboBox1");
+				Assert.Equal("proměnná", druh.Text);
+				Assert.StartsWith("1 IN1", Pomocnik.Pole<ComboBox>(panel, "comboBox2").Text);
+				druh.SelectedIndex = 1;
+			}
+			Assert.Equal(new byte[] { 0, 0x40 }, Parametry(2, 2));
+		}
+
+		[Fact]
+		public void KalorimetrPocitaSKonstantouT2ZPanelu()
+		{
+			Pomocnik.Start();
+			// T1 = IN1 at 60.00, pulses on IN3 (above 32768 samples at once), constant and flow 1, output to R1.
+			promene.obekty.cisloobektu[2] = 11;
+			promene.obekty.parametryobektu[2, 0] = 1;
+			promene.obekty.parametryobektu[2, 1] = 0x80;
+			promene.obekty.parametryobektu[2, 4] = 1;
+			promene.obekty.parametryobektu[2, 6] = 3;
+			promene.obekty.parametryobektu[2, 9] = 1;
+			promene.obekty.parametryobektu[2, 10] = 142;
+			promene.simulace.promene[1] = 32768 + 6000;
+			promene.simulace.promene[3] = 40000;
+			using (alg_obekty okno = Otevri(0))
+			{
+				Control panel = Vyber(okno, 2, null);
+				Pomocnik.Pole<ComboBox>(panel, "comboBox5").SelectedIndex = 1;
+				Vyber(Pomocnik.Pole<ComboBox>(panel, "comboBox4"), "40 ");
+			}
+			// 40 is list index 368 (0x170), as in every other panel.
+			Assert.Equal(new byte[] { 0x70, 0x41 }, new[] { promene.obekty.parametryobektu[2, 2], promene.obekty.parametryobektu[2, 3] });
+			using (simulace simulace = new simulace())
+				Pomocnik.Zavolej(simulace, "Button1Click");
+			// (60.00 - 40.00) * 1 * 1 over one tick, in thousandths: 2.
+			Assert.Equal(32768 + 2, promene.simulace.promene[142]);
 		}
 
 		[Fact]
