@@ -238,14 +238,12 @@ namespace Vyvojove_prostredi_FENVENO
                     break;
                 case 3:
                     if (typ_aplikace_a != 0 && typ_aplikace_b != 0 && typ_aplikace_c != 0 && typ_aplikace_d != 0) { if (k == 0) { execute = ab | cd; } else { execute = ab & cd; } }                         
-                    // In scheme 3, the CD l EF group is applied after AB k CD, so CD can be
-                    // counted twice.
-                    if (typ_aplikace_c != 0 && typ_aplikace_d != 0 && typ_aplikace_e != 0) { if (typ_aplikace_f != 0) { if (l == 0) { execute |= cd | ef; } else { execute &= cd & ef; } } }
+                    if (typ_aplikace_c != 0 && typ_aplikace_d != 0 && typ_aplikace_e != 0) { if (typ_aplikace_f != 0) { if (l == 0) { execute |= ef; } else { execute &= ef; } } }
                     if (typ_aplikace_g != 0 && typ_aplikace_h != 0) { if (m == 0) { execute |= gh; } else { execute &= gh; } }                    
                     break;
                 case 4:
                     if (typ_aplikace_c != 0 && typ_aplikace_d != 0 && typ_aplikace_e != 0) { if (typ_aplikace_f != 0) { if (l == 0) { execute = cd | ef; } else { execute = cd & ef; } } }                      
-                    if (typ_aplikace_e != 0 && typ_aplikace_f != 0 && typ_aplikace_g != 0 && typ_aplikace_h != 0) { if (m == 0) { execute |= ef | gh; } else { execute &= ef & gh; } }
+                    if (typ_aplikace_e != 0 && typ_aplikace_f != 0 && typ_aplikace_g != 0 && typ_aplikace_h != 0) { if (m == 0) { execute |= gh; } else { execute &= gh; } }
                     if (typ_aplikace_a != 0 && typ_aplikace_b != 0) { if (k == 0) { execute |= ab; } else { execute &= ab; } }
                     break;
             }

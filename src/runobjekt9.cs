@@ -104,15 +104,15 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((g + k) < i) c += ((g - i + k) / 2) * l * 100 / 655;
                 }
 
-                uint z = 0;
+                uint z = (c > 0) ? uint.MaxValue : 0;
 
-                // Increasing chooses the output with fewest run-hours still able to rise;
-                // decreasing chooses the one with most hours that is on; z stays 0 until a
-                // candidate is found.
+                // Increasing chooses the output with fewest run-hours still able to rise, z starting
+                // above any hours; decreasing chooses the one with most hours that is on, z staying
+                // 0 until a candidate is found.
                 for (int o = 29; o >= 0; o--)
                 {
                     if (c > 0 && e[o] > 0)
-                        if (((promene.data.vystupy_konfigurace[e[o] - 83] == 1 && promene.simulace.promene[e[o]] < 0x8001) || (promene.data.vystupy_konfigurace[e[o] - 83] == 3 && promene.simulace.promene[e[o]] < (0x8000 + 10000))) && (f[o] < z || z == 0))
+                        if (((promene.data.vystupy_konfigurace[e[o] - 83] == 1 && promene.simulace.promene[e[o]] < 0x8001) || (promene.data.vystupy_konfigurace[e[o] - 83] == 3 && promene.simulace.promene[e[o]] < (0x8000 + 10000))) && (f[o] < z))
                         {
                             d = o;
                             z = f[o];

@@ -118,6 +118,67 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			}
 		}
 
+		static void Krok()
+		{
+			using (simulace okno = new simulace())
+				Pomocnik.Zavolej(okno, "Button1Click");
+		}
+
+		/// <summary>
+		/// A type-3 object 0 with bracket scheme and joins in bajt19, IN1 = in1 and IN2 = 9.00; pair j compares
+		/// variable dvojice[2j] with the constant 5 (3 greater, 2 less). Returns R1, which gets the constant 1.
+		/// </summary>
+		static int Vyraz(int bajt19, int in1, params int[] dvojice)
+		{
+			Pomocnik.Start();
+			promene.simulace.promene[1] = in1;
+			promene.simulace.promene[2] = 33668;
+			promene.obekty.cisloobektu[0] = 3;
+			for (int j = 0; j < dvojice.Length / 2; j++)
+			{
+				Operand(0, 4 * j, 2, dvojice[2 * j]);
+				Operand(0, 4 * j + 2, 1, 333);
+				promene.obekty.parametryobektu[0, 4 * j + 3] |= (byte)(dvojice[2 * j + 1] << 3);
+			}
+			Operand(0, 16, 1, 329);
+			promene.obekty.parametryobektu[0, 18] = 142;
+			promene.obekty.parametryobektu[0, 19] = (byte)bajt19;
+			Krok();
+			return promene.simulace.promene[142];
+		}
+
+		[Fact]
+		public void ZavorkyRozhodovacichVyrazuBerouKazdouDvojiciJednou()
+		{
+			Assert.Equal(new[] { 0, 32868, 0 }, new[] {
+				// Scheme 3 "(A B C) (D)", A and B, or C: A false, B true, C false; then A true.
+				Vyraz(0x83, 32778, 1, 3, 2, 3, 2, 2),
+				Vyraz(0x83, 33668, 1, 3, 2, 3, 2, 2),
+				// Scheme 4 "(A) (B C D)", A or ((B and C) or D): only C true.
+				Vyraz(0x44, 32778, 1, 3, 1, 3, 2, 3, 1, 3) });
+		}
+
+		[Fact]
+		public void KaskadaPriNabehuZapneVystupSNejmeneHodinami()
+		{
+			Pomocnik.Start();
+			promene.data.vystupy_konfigurace[0] = 1;
+			promene.data.vystupy_konfigurace[1] = 1;
+			// OUT1 on counter 1 (1 hour), OUT2 on counter 2 (0 hours); required constant 50, measured IN3 = 30.00.
+			promene.obekty.cisloobektu[0] = 9;
+			promene.obekty.parametryobektu[0, 0] = 83;
+			promene.obekty.parametryobektu[0, 1] = 84;
+			promene.obekty.parametryobektu[0, 6] = 1;
+			promene.obekty.parametryobektu[0, 7] = 2;
+			Operand(0, 12, 1, 378); Operand(0, 14, 2, 3);
+			promene.obekty.parametryobektu[0, 17] = 1;
+			promene.simulace.promene[3] = 35768;
+			promene.simulace.promene[83] = promene.simulace.promene[84] = 0x8000;
+			promene.simulace.ProvozniHodiny[1] = 1;
+			Krok();
+			Assert.Equal(new[] { 0x8000, 0x8001 }, new[] { promene.simulace.promene[83], promene.simulace.promene[84] });
+		}
+
 		[Fact]
 		public void MenuSimulaceUkazujePouziteSkupinySHodnotami()
 		{
