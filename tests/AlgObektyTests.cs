@@ -166,8 +166,7 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			}
 			// 40 is list index 368 (0x170), as in every other panel.
 			Assert.Equal(new byte[] { 0x70, 0x41 }, new[] { promene.obekty.parametryobektu[2, 2], promene.obekty.parametryobektu[2, 3] });
-			using (simulace simulace = new simulace())
-				Pomocnik.Zavolej(simulace, "Button1Click");
+			Pomocnik.Krok();
 			// (60.00 - 40.00) * 1 * 1 over one tick, in thousandths: 2.
 			Assert.Equal(32768 + 2, promene.simulace.promene[142]);
 		}
@@ -220,8 +219,7 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			promene.simulace.promene[142] = 33768;
 			promene.simulace.promene[84] = 32768;
 			promene.simulace.nastavovanehodnoty[4] = 32768 + 7;
-			using (simulace simulace = new simulace())
-				Pomocnik.Zavolej(simulace, "Button1Click");
+			Pomocnik.Krok();
 			Assert.Equal(32775, promene.simulace.promene[84]);
 		}
 

@@ -34,6 +34,13 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			return (T)okno.GetType().GetField(nazev, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(okno);
 		}
 
+		/// <summary>Runs one simulation step as the simulace window's "Krok" does.</summary>
+		public static void Krok()
+		{
+			using (simulace okno = new simulace())
+				Zavolej(okno, "Button1Click");
+		}
+
 		/// <summary>Saves the configuration as the program does and loads the image back, over a reset.</summary>
 		public static void UlozANacti()
 		{

@@ -118,12 +118,6 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			}
 		}
 
-		static void Krok()
-		{
-			using (simulace okno = new simulace())
-				Pomocnik.Zavolej(okno, "Button1Click");
-		}
-
 		/// <summary>
 		/// A type-3 object 0 with bracket scheme and joins in bajt19, IN1 = in1 and IN2 = 9.00; pair j compares
 		/// variable dvojice[2j] with the constant 5 (3 greater, 2 less). Returns R1, which gets the constant 1.
@@ -143,7 +137,7 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			Operand(0, 16, 1, 329);
 			promene.obekty.parametryobektu[0, 18] = 142;
 			promene.obekty.parametryobektu[0, 19] = (byte)bajt19;
-			Krok();
+			Pomocnik.Krok();
 			return promene.simulace.promene[142];
 		}
 
@@ -175,7 +169,7 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			promene.simulace.promene[3] = 35768;
 			promene.simulace.promene[83] = promene.simulace.promene[84] = 0x8000;
 			promene.simulace.ProvozniHodiny[1] = 1;
-			Krok();
+			Pomocnik.Krok();
 			Assert.Equal(new[] { 0x8000, 0x8001 }, new[] { promene.simulace.promene[83], promene.simulace.promene[84] });
 		}
 
