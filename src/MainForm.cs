@@ -112,7 +112,10 @@ namespace Vyvojove_prostredi_FENVENO
    			 fs = System.IO.File.OpenRead(s);
    			 br = new BinaryReader(fs);
    			 // The .TIM layout is 200 x 7 x 10 records of 6 bytes each, 84000 bytes in total, read
-   			 // in d, e, f, g order. A shorter file throws, and the outer catch handles it.
+   			 // in d, e, f, g order. A shorter file throws: its error is shown, the file is closed,
+   			 // and the configuration is still parsed.
+   			 try
+   			 {
    			 for (int d=0;d<200;d++) 
    			 {
    			  for (int e=0;e<7;e++) 
@@ -130,9 +133,13 @@ namespace Vyvojove_prostredi_FENVENO
    			  }
    			 }
    			}
-   			
+   			 }
+   			 catch(Exception ex) {MessageBox.Show(ex.ToString());}
+   			 finally
+   			 {
    			br.Close();
 			fs.Close();
+   			 }
    			}
    			// The recalculation flags are raised only after the buffer is filled, so each window
    			// rebuilds from the loaded data on its next refresh.
@@ -256,9 +263,9 @@ namespace Vyvojove_prostredi_FENVENO
    			
    			bw.Close();
 			fs.Close();
-			}
-		// This also clears the flag when the dialog is cancelled.
+		// Cleared only when the files were written; a cancelled dialog leaves it set.
 		promene.filechange=false;
+			}
 		}
 		/// <summary>
 		/// Loads a configuration chosen by the user, then its ".TIM" companion if present, and
@@ -332,6 +339,10 @@ namespace Vyvojove_prostredi_FENVENO
    				{
    			 		fs = System.IO.File.OpenRead(s);
    			 		br = new BinaryReader(fs);
+   			 		// As at startup, a short file's error is shown, the file is closed and the
+   			 		// configuration is still parsed.
+   			 		try
+   			 		{
    			 		for (int d=0;d<200;d++) 
    			 		{
    			  			for (int k=0;k<7;k++) 
@@ -346,13 +357,18 @@ namespace Vyvojove_prostredi_FENVENO
    			  				}
    			 			}
    					}
-   			
+   			 		}
+   			 		catch(Exception ex) {MessageBox.Show(ex.ToString());}
+   			 		finally
+   			 		{
    					br.Close();
 					fs.Close();
+   			 		}
    				}
 			}
-			// This runs even when the dialog is cancelled, so the current buffer is re-parsed and
-			// all views are refreshed.
+			else return;
+			// This runs only after a file was read, so the new buffer is parsed and all views
+			// are refreshed.
 			metody.nacitanisouboru();
 			promene.data.prepoctidata=true;
 			promene.menunadpisy.prepoctimenunadpisy=true;
@@ -847,7 +863,8 @@ namespace Vyvojove_prostredi_FENVENO
 			xmlnode.LastChild.InnerText=Location.X.ToString();
 			xmlnode = root.SelectSingleNode(rodic + "/YPosition");
 			xmlnode.LastChild.InnerText=Location.Y.ToString();
-			xmldoku.Save("PoziceOken.xml");
+			// A minimised window's place is off screen: the last ones saved stay.
+			if(WindowState!=FormWindowState.Minimized) xmldoku.Save("PoziceOken.xml");
 			
 			
 			rodic="Soubor";
@@ -868,8 +885,8 @@ namespace Vyvojove_prostredi_FENVENO
 						FileStream fs = System.IO.File.Create(cesta);
 						BinaryWriter bw = new BinaryWriter(fs);
 			
-						// Only the first 37600 bytes of polesouboru are written here.
-						for (int index=0;index<37600;index++) 
+						// The same 40267 bytes of polesouboru as the save handler writes.
+						for (int index=0;index<40267;index++) 
 						{
 							bw.Write(promene.polesouboru[index]);
 						}

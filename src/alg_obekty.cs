@@ -38,7 +38,8 @@ namespace Vyvojove_prostredi_FENVENO
             node.LastChild.InnerText = Location.X.ToString();
             node = root.SelectSingleNode(strRootNode + "/YPosition");
             node.LastChild.InnerText = Location.Y.ToString();
-            doc.Save("PoziceOken.xml");
+            // A minimised window's size and place are not its own: the last ones saved stay.
+            if (WindowState != FormWindowState.Minimized) doc.Save("PoziceOken.xml");
             if (disposing)
             {
                 if (components != null)

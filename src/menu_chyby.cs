@@ -65,7 +65,8 @@ namespace Vyvojove_prostredi_FENVENO
 		  xnode.LastChild.InnerText = this.Location.X.ToString();  
 		  xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YPosition");
 		  xnode.LastChild.InnerText = this.Location.Y.ToString();
-		  doc1.Save("PoziceOken.xml");
+		  // A minimised window's size and place are not its own: the last ones saved stay.
+		  if (this.WindowState != FormWindowState.Minimized) doc1.Save("PoziceOken.xml");
 			
 			if( disposing )
 			{

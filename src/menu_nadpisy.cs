@@ -12,6 +12,9 @@ namespace Vyvojove_prostredi_FENVENO
 		TextBox[] text1 = new TextBox[30];
 		TextBox[] text2 = new TextBox[30];
 		ComboBox[] atribut = new ComboBox[30];
+		// One font for all 60 caption boxes, released with the window.
+		Font pismo = new Font("Courier New", 9.75F, System.Drawing.FontStyle.Bold,
+		                      GraphicsUnit.Point, ((byte)(238)));
 		
 		private System.Windows.Forms.Timer timer4;
 		private System.Windows.Forms.TextBox textBox2;
@@ -67,8 +70,7 @@ namespace Vyvojove_prostredi_FENVENO
 				Controls.Add(textbox1);
 				// 1 radek
 				text1[i] = new TextBox();
-			    text1[i].Font = new Font("Courier New", 9.75F, System.Drawing.FontStyle.Bold,
-			                      GraphicsUnit.Point, ((byte)(238)));
+			    text1[i].Font = pismo;
 				text1[i].Location = new Point(30, 31+(i*50));
 				text1[i].MaxLength = 60;
 				text1[i].Text = ("                         ");
@@ -78,8 +80,7 @@ namespace Vyvojove_prostredi_FENVENO
 			
 				// 2 radek			
 			    text2[i] = new TextBox();
-			    text2[i].Font = new Font("Courier New", 9.75F, System.Drawing.FontStyle.Bold,
-			                      GraphicsUnit.Point, ((byte)(238)));
+			    text2[i].Font = pismo;
 				text2[i].Location = new Point(30, 50+(i*50));
 				text2[i].MaxLength = 60;
 				text2[i].Text = ("                         ");
@@ -155,7 +156,8 @@ namespace Vyvojove_prostredi_FENVENO
 			node = root.SelectSingleNode(cesta + "/YSize");     node.LastChild.InnerText = (ClientSize.Height).ToString();
 			node = root.SelectSingleNode(cesta + "/XPosition"); node.LastChild.InnerText = (Location.X).ToString();
 			node = root.SelectSingleNode(cesta + "/YPosition"); node.LastChild.InnerText = (Location.Y).ToString();
-			doc.Save("PoziceOken.xml");
+			// A minimised window's size and place are not its own: the last ones saved stay.
+			if (WindowState != FormWindowState.Minimized) doc.Save("PoziceOken.xml");
 			//-------
 			
 				if (disposing)
@@ -166,6 +168,7 @@ namespace Vyvojove_prostredi_FENVENO
 				}
 			}
 			base.Dispose(disposing);
+			if (disposing) pismo.Dispose();
 		}
 		
 		protected override void OnPaint(PaintEventArgs e)

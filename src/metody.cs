@@ -765,7 +765,8 @@ namespace Vyvojove_prostredi_FENVENO
 			xnode.LastChild.InnerText = okno.Location.X.ToString();
 			xnode = xRoot.SelectSingleNode(JmenoCteneho+"/YPosition");
 			xnode.LastChild.InnerText = okno.Location.Y.ToString();
-			doc1.Save("PoziceOken.xml");
+			// A minimised window's size and place are not its own: the last ones saved stay.
+			if (okno.WindowState != FormWindowState.Minimized) doc1.Save("PoziceOken.xml");
 		}
 		
 		/// <summary>Data address a (1..251) as the lists show it: 1-82 IN, 83-141 OUT, 142-251 R.</summary>

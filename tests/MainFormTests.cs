@@ -179,18 +179,61 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			}
 		}
 
+		/// <summary>Runs akce and presses, in each dialog it opens, the first button with one of the captions.</summary>
+		static void Odpovez(Action akce, params string[] tlacitka)
+		{
+			EventHandler stiskni = (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f.Modal)
+						foreach (Control c in f.Controls)
+							if (c is Button && Array.IndexOf(tlacitka, c.Text) >= 0) { ((Button)c).PerformClick(); return; }
+			};
+			Application.Idle += stiskni;
+			try { akce(); }
+			finally { Application.Idle -= stiskni; }
+		}
+
 		[Fact]
-		public void KonecUloziVelikostAPoziciOkna()
+		public void KonecUloziOknoIRozpracovanouKonfiguraci()
 		{
 			Pomocnik.Start();
+			string soubor = Path.Combine(Path.GetTempPath(), "konec" + Guid.NewGuid().ToString("N") + ".kjk");
+			NastavUzel("Soubor/Soubor", soubor);
 			MainForm okno = new MainForm();
 			okno.ClientSize = new System.Drawing.Size(612, 345);
 			okno.Location = new System.Drawing.Point(33, 44);
-			Pomocnik.Zavolej(okno, "KonecToolStripMenuItemClick");
+			promene.filechange = true;
+			Odpovez(() => Pomocnik.Zavolej(okno, "KonecToolStripMenuItemClick"), "Yes");
 			Assert.Equal("612", Uzel("HlavniOkno/XSize"));
 			Assert.Equal("345", Uzel("HlavniOkno/YSize"));
 			Assert.Equal("33", Uzel("HlavniOkno/XPosition"));
 			Assert.Equal("44", Uzel("HlavniOkno/YPosition"));
+			// Yes saves the whole configuration, as Uložit konfiguraci does.
+			Assert.Equal(40267, new FileInfo(soubor).Length);
+		}
+
+		[Fact]
+		public void ZrusenyDialogUlozeniANahraniNicNezmeni()
+		{
+			Pomocnik.Start();
+			promene.menunadpisy.nadpisy[2, 0] = "Kotel";
+			Pomocnik.UlozANacti();
+			using (MainForm okno = new MainForm())
+			{
+				try
+				{
+					promene.menunadpisy.nadpisy[2, 0] = "Kotel K1";
+					promene.filechange = true;
+					Odpovez(() => Pomocnik.Zavolej(okno, "UložitKonfiguraciToolStripMenuItemClick"), "Cancel");
+					Assert.True(promene.filechange);
+					// No to saving first goes on to the open dialog; cancelling it keeps the edit.
+					Odpovez(() => Pomocnik.Zavolej(okno, "NahrátKonfiguraciToolStripMenuItemClick"), "No", "Cancel");
+					Assert.Equal("Kotel K1", promene.menunadpisy.nadpisy[2, 0]);
+				}
+				// Closing MainForm would ask about the unsaved edits.
+				finally { promene.filechange = false; }
+			}
 		}
 	}
 }
