@@ -7,7 +7,7 @@ namespace Vyvojove_prostredi_FENVENO
         public String rrunobekt11(int a) // kalorimetr //vstupy  q1,q2,t, kp, vyst1,vyst2 ,clidla ,kalorimetr
         {
             String des = "";
-            int dif = 0;
+            long dif = 0;
 
             // Each input is a 10-bit reference: low byte from the even parameter, top two bits
             // from the low bits of the next byte, whose top two bits select the source kind.
@@ -48,13 +48,15 @@ namespace Vyvojove_prostredi_FENVENO
             int TI = (promene.obekty.parametryobektu[a, 8] << 8) + promene.obekty.parametryobektu[a, 9];
             int vystup = promene.obekty.parametryobektu[a, 10];
             int rkal = promene.obekty.parametryobektu[a, 11];
-            promene.simulace.casovaniobektu[a]++;
+            // The tick count stops at 32767, so it never carries into the phase bit.
+            if ((promene.simulace.casovaniobektu[a] & 32767) < 32767)
+                promene.simulace.casovaniobektu[a]++;
             if ((promene.simulace.casovaniobektu[a] & 32768) != TSamp)
             {
 
                 // Energy accumulates as temperature difference times flow times constant, divided
                 // by 36, per sample.
-                promene.simulace.Kalorimetr[rkal] += ((rvstup1 - rvstup2) * TI * kp) / 36;    // pro perioda =255  a 14ti bitovy kalorimetr
+                promene.simulace.Kalorimetr[rkal] += (int)(((long)(rvstup1 - rvstup2) * TI * kp) / 36);    // pro perioda =255  a 14ti bitovy kalorimetr
                 // The accumulator keeps seven digits; each full 10000000 moves one unit into
                 // operating hours and only the remainder stays, e.g. 23456789 adds 2 hours and
                 // leaves 3456789.
@@ -64,14 +66,15 @@ namespace Vyvojove_prostredi_FENVENO
                     promene.simulace.Kalorimetr[rkal] -= (promene.simulace.Kalorimetr[rkal] / 10000000) * 10000000;
                 }
                 // Instantaneous output divides by the ticks counted since the last sample (low 15
-                // bits of the counter); a zero count would divide by zero.
-                dif = (((rvstup1 - rvstup2) * TI * kp) / (promene.simulace.casovaniobektu[a] & 32767))/1000;
+                // bits of the counter), at least the one of this call.
+                dif = (((long)(rvstup1 - rvstup2) * TI * kp) / (promene.simulace.casovaniobektu[a] & 32767))/1000;
 
                 if (dif > 32767)
                     dif = 32767;
-                // Output is offset by 32768 so a zero difference reads 32768; only the upper side
-                // is clamped.
-                promene.simulace.promene[vystup] = 32768 + dif;
+                if (dif < -32768)
+                    dif = -32768;
+                // Output is offset by 32768 so a zero difference reads 32768, within 0..65535.
+                promene.simulace.promene[vystup] = (int)(32768 + dif);
                 des = "a1-" + rvstup1 + " " + "a2-" + rvstup2 + " " + "c-" + kp + " " + "v-" + TI + "--" + promene.simulace.promene[vystup] + "--kal" + (promene.simulace.casovaniobektu[a] & 32767) + " " + System.Environment.NewLine;
                 // Resetting the counter to TSamp stores the phase bit and clears the tick count
                 // for the next period.

@@ -56,9 +56,8 @@ namespace Vyvojove_prostredi_FENVENO
             {
                 if (x[n] > 0)
                 {
-                    // The mirrored step for inputs 5..8 uses a lower bound of 0 in its test but
-                    // stores 1, so a result of exactly 0 passes through unchanged.
-                    if (effektivni_nejvyssi +32768 - x[n] < 0) { effektivni_nejvyssi = 1; }  //min efektovni
+                    // The mirrored step for inputs 5..8 clamps to the same 1..65535.
+                    if (effektivni_nejvyssi +32768 - x[n] < 1) { effektivni_nejvyssi = 1; }  //min efektovni
                     else if (effektivni_nejvyssi + 32768 - x[n] > 65535) { effektivni_nejvyssi = 65535; }     //max efektivni
                     else { effektivni_nejvyssi = effektivni_nejvyssi + (32768 - x[n]); }
                 }

@@ -14,9 +14,10 @@ namespace Vyvojove_prostredi_FENVENO
             string text = "";
 
             int c = 0;
-            int d = 0;
+            // d starts at slot 30, which stays empty, so no output moves until one is chosen.
+            int d = 30;
 
-            uint[] e = new uint[30];
+            uint[] e = new uint[31];
             uint[] f = new uint[30];
 
             // parametry
@@ -135,7 +136,7 @@ namespace Vyvojove_prostredi_FENVENO
                                 d = o;
 
                 // Type 1 outputs are switched between 0x8000 off and 0x8001 on; type 3 outputs are
-                // stepped by c.
+                // stepped by c, kept within 0x8000 off to 0x8000 + 10000 full.
                 if (c != 0 && e[d] > 82)
                 {
                     if(promene.data.vystupy_konfigurace[e[d]-83]==1)
@@ -144,6 +145,8 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((promene.data.vystupy_konfigurace[e[d] - 83] == 3))
                     {
                         promene.simulace.promene[e[d]] += c;
+                        if (promene.simulace.promene[e[d]] > 0x8000 + 10000) promene.simulace.promene[e[d]] = 0x8000 + 10000;
+                        if (promene.simulace.promene[e[d]] < 0x8000) promene.simulace.promene[e[d]] = 0x8000;
                     }
                 }
             }

@@ -153,7 +153,7 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 		}
 
 		[Fact]
-		public void KaskadaPriNabehuZapneVystupSNejmeneHodinami()
+		public void KaskadaPriNabehuZapneVystupSNejmeneHodinamiAPlneNecha()
 		{
 			Pomocnik.Start();
 			promene.data.vystupy_konfigurace[0] = 1;
@@ -171,6 +171,34 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			promene.simulace.ProvozniHodiny[1] = 1;
 			Pomocnik.Krok();
 			Assert.Equal(new[] { 0x8000, 0x8001 }, new[] { promene.simulace.promene[83], promene.simulace.promene[84] });
+			// OUT1 continuous at 100 %, OUT2 on: none can rise, so neither moves.
+			promene.data.vystupy_konfigurace[0] = 3;
+			promene.simulace.promene[83] = 0x8000 + 10000;
+			Pomocnik.Krok();
+			Assert.Equal(new[] { 0x8000 + 10000, 0x8001 }, new[] { promene.simulace.promene[83], promene.simulace.promene[84] });
+		}
+
+		[Fact]
+		public void KalorimetrPoDlouhePauzeImpulsuPocitaDal()
+		{
+			Pomocnik.Start();
+			// T1 = IN1 at 60.00, T2 the constant 40, constant and flow 1, pulses on IN3, output to R1, kalorimetr 1.
+			promene.obekty.cisloobektu[0] = 11;
+			Operand(0, 0, 2, 1); Operand(0, 2, 1, 368);
+			promene.obekty.parametryobektu[0, 4] = 1;
+			promene.obekty.parametryobektu[0, 6] = 3;
+			promene.obekty.parametryobektu[0, 9] = 1;
+			promene.obekty.parametryobektu[0, 10] = 142;
+			promene.obekty.parametryobektu[0, 11] = 1;
+			promene.simulace.promene[1] = 32768 + 6000;
+			// 32767 steps with the pulse input low, each as the simulation step runs a type-11 object.
+			for (int n = 0; n < 32767; n++) new runobjekt11().rrunobekt11(0);
+			Pomocnik.Krok();
+			Assert.Equal(0, promene.simulace.promene[142]);
+			// The pulse rises: 2000 * 1 * 1 / 36 goes into the kalorimetr.
+			promene.simulace.promene[3] = 40000;
+			Pomocnik.Krok();
+			Assert.Equal(new[] { 32768, 55 }, new[] { promene.simulace.promene[142], promene.simulace.Kalorimetr[1] });
 		}
 
 		[Fact]
