@@ -133,9 +133,9 @@ namespace Vyvojove_prostredi_FENVENO
                 pocitadlospatnychpokusu = 0;
                 UkazatelNaZapisDat = 0;
                 mDevList = UsbGlobals.DeviceList; //naplnění promenne se všemi dostupnými USB zařízeními
+                textBox1.Text = "";
                 for (int i = 0; i < mDevList.Count; i++)
                 {
-                    textBox1.Text = "";
                     UsbDevice upy = mDevList[i];
                     // element[i] je aktualni USB device, takze porovnavame
                     if (upy.Info.ProductString == "FENVENO HW")
@@ -279,17 +279,20 @@ namespace Vyvojove_prostredi_FENVENO
                     pocitadlospatnychpokusu = 0;
                     ChooseDeviceUSB();
                 }
-                // Runs on the UI thread until a command sets prikazUSB to 0. Each Read waits up to
-                // 200 ms. The WinForms timer does not re-enter while this loop runs, so interval
-                // changes inside it apply only after it exits.
+                // Runs on the UI thread until a command sets prikazUSB to 0 or a Read brings
+                // nothing. Each Read waits up to 200 ms. The WinForms timer does not re-enter while
+                // this loop runs, so interval changes inside it apply only after it exits.
                 while (prikazUSB > 0)
                 {
 
 
                    
-                    if (usb != null)
+                    // No reply (the unit stopped replying or is unplugged): the tick ends, as after
+                    // a failed save, without taking the old packet in USBdataInBuf again, and the
+                    // ticks without a valid packet count on.
+                    if (usb == null || mEP1Reader.Read(USBdataInBuf, 200) <= 0)
                     {
-                        mEP1Reader.Read(USBdataInBuf, 200);                      
+                        return;
                     }
 
                     Soucet = 0;
@@ -584,8 +587,9 @@ namespace Vyvojove_prostredi_FENVENO
                                     // checked.
                                     textBox1.Text += "Hotovo: " + (100f - (((float)MnozstviDat - (float)IndexPacketu) * 100f) / (float)MnozstviDat).ToString("0.0000") + "%";
                                     // Keeps the value within the bar's 0..100 range once more
-                                    // records arrive than were estimated.
-                                    if ((100 - (MnozstviDat - IndexPacketu) * 100 / MnozstviDat) < 101)//omezeni 100% v tabulce progressbar
+                                    // records arrive than were estimated. An estimate of 0 (end
+                                    // date the day before the start) leaves the bar as it is.
+                                    if (MnozstviDat != 0 && (100 - (MnozstviDat - IndexPacketu) * 100 / MnozstviDat) < 101)//omezeni 100% v tabulce progressbar
                                     {
                                         progressBar1.Value = 100 - (MnozstviDat - IndexPacketu) * 100 / MnozstviDat;//nové zobrazení procent nahráno
                                     }
@@ -666,21 +670,29 @@ namespace Vyvojove_prostredi_FENVENO
                                                         // bytes per record, so records with the same time
                                                         // text accumulate in one file.
                                                         zapis = File.OpenWrite(slozka + "\\" + cas);
-                                                        BinaryWriter w = new BinaryWriter(zapis);
-                                                        w.Seek(0, SeekOrigin.End);
-                                                        for (int iii = 0; iii < 1024; iii++)
+                                                        // The writer closes the file also when a write throws.
+                                                        using (BinaryWriter w = new BinaryWriter(zapis))
                                                         {
-                                                            w.Write(USBdataIn[iii]);
+                                                            w.Seek(0, SeekOrigin.End);
+                                                            for (int iii = 0; iii < 1024; iii++)
+                                                            {
+                                                                w.Write(USBdataIn[iii]);
+                                                            }
+                                                            w.Close();
                                                         }
-                                                        w.Close();
                                                         zapis.Close();
                                                     }
                                                     catch (Exception ex)
                                                     {
                                                         string exe = ex.ToString();
-                                                        // Leaves Timer1Tick without the acknowledgement at
-                                                        // the end of this case. The block state is already
-                                                        // reset.
+                                                        // The record is not saved: the error is shown, and the
+                                                        // count goes back to the last record saved, so the
+                                                        // record is taken when it comes again (a new download
+                                                        // of the range resumes at it). Leaves Timer1Tick
+                                                        // without the acknowledgement at the end of this case.
+                                                        // The block state is already reset.
+                                                        IndexPacketu--;
+                                                        textBox1.Text = "Chyba při ukládání dat: " + ex.Message;
                                                         return;
                                                     }
                                                 }

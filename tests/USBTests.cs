@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using LibUsbDotNet.Main;
 using Xunit;
@@ -85,6 +86,55 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 				Assert.Equal(24, Directory.GetFiles(Path.Combine(slozka, den)).Length);
 				Assert.Equal(6 * 1024, new FileInfo(Path.Combine(slozka, den, "HODINA23.DAT")).Length);
 			}
+		}
+
+		[Fact]
+		public void TikSkonciKdyzJednotkaNeodpovida()
+		{
+			Pomocnik.Start();
+			myUSB okno = Otevri();
+			Pomocnik.Zavolej(okno, "Button4Click");
+			jednotka.Neodpovida = true;
+			bool zamrzlo = false;
+			// Ends a tick that would wait for ever, as the window's Stop button cannot.
+			using (new System.Threading.Timer(s => { zamrzlo = true; myUSB.prikazUSB = 0; }, null, 5000, Timeout.Infinite))
+				Pomocnik.Zavolej(okno, "Timer1Tick");
+			jednotka.Neodpovida = false;
+			Prikaz(okno, "Button12Click");
+			okno.Dispose();
+			Assert.False(zamrzlo);
+		}
+
+		[Fact]
+		public void StazeniPrazdnehoRozsahuANeulozenehoZaznamu()
+		{
+			Pomocnik.Start();
+			string den = Path.GetFullPath(Path.Combine("data", "2024-02-28"));
+			if (Directory.Exists("data")) Directory.Delete("data", true);
+			Directory.CreateDirectory(den);
+			myUSB okno = Otevri();
+			DateTimePicker od = Pomocnik.Pole<DateTimePicker>(okno, "dateTimePicker1"), po = Pomocnik.Pole<DateTimePicker>(okno, "dateTimePicker2");
+			TextBox zprava = Pomocnik.Pole<TextBox>(okno, "textBox1");
+			// End date the day before the start: no record.
+			od.Value = new DateTime(2024, 2, 29);
+			po.Value = new DateTime(2024, 2, 28);
+			Prikaz(okno, "Button3Click");
+			string prazdny = zprava.Text;
+			// The second hour's file is open elsewhere: the download stops at its first record and
+			// says so; downloaded again, the range goes on from that record.
+			od.Value = po.Value;
+			string chyba;
+			using (new FileStream(Path.Combine(den, "HODINA01.DAT"), FileMode.Create, FileAccess.Write, FileShare.None))
+			{
+				Prikaz(okno, "Button3Click");
+				chyba = zprava.Text;
+			}
+			Prikaz(okno, "Button3Click");
+			okno.Dispose();
+			Assert.Equal("Data jsou uložena.", prazdny);
+			Assert.Contains("HODINA01.DAT", chyba);
+			foreach (string hodina in new[] { "HODINA00.DAT", "HODINA01.DAT", "HODINA23.DAT" })
+				Assert.Equal(6 * 1024, new FileInfo(Path.Combine(den, hodina)).Length);
 		}
 	}
 }

@@ -22,6 +22,8 @@ namespace LibUsbDotNet.Main
 		public readonly byte[] Algoritmus = new byte[364 * 60];
 		/// <summary>Resets of the operating hours (command 4).</summary>
 		public int PocetNulovani;
+		/// <summary>Set, the unit gives no reply, as when it stops replying or is unplugged.</summary>
+		public bool Neodpovida;
 
 		// One record every 10 minutes, 144 a day.
 		private const int KrokMinut = 10;
@@ -45,7 +47,7 @@ namespace LibUsbDotNet.Main
 		/// <summary>Hands out the pending reply at once; 0 and the buffer untouched when none.</summary>
 		internal int Odpoved(byte[] buffer)
 		{
-			if (odpoved == null) return 0;
+			if (odpoved == null || Neodpovida) return 0;
 			Array.Copy(odpoved, buffer, 64);
 			odpoved = null;
 			return 64;
