@@ -1110,14 +1110,18 @@ namespace Vyvojove_prostredi_FENVENO
                 loadxmldoc.Load("PoziceOken.xml");
                 XmlNode nod_cil, nod_loadxmldoc = loadxmldoc.DocumentElement;
                 //Prenos parametru do zmen globalce
-                nod_cil = nod_loadxmldoc.SelectSingleNode(statickacesta + "/XSize");
-                nod_cil.LastChild.InnerText = (this.ClientSize.Width).ToString();
-                nod_cil = nod_loadxmldoc.SelectSingleNode(statickacesta + "/YSize");
-                nod_cil.LastChild.InnerText = (this.ClientSize.Height).ToString();
-                nod_cil = nod_loadxmldoc.SelectSingleNode(statickacesta + "/XPosition");
-                nod_cil.LastChild.InnerText = (this.Location.X).ToString();
-                nod_cil = nod_loadxmldoc.SelectSingleNode(statickacesta + "/YPosition");
-                nod_cil.LastChild.InnerText = (this.Location.Y).ToString();
+                // A minimised window's size and place are not its own: the last ones saved stay.
+                if (this.WindowState != FormWindowState.Minimized)
+                {
+                    nod_cil = nod_loadxmldoc.SelectSingleNode(statickacesta + "/XSize");
+                    nod_cil.LastChild.InnerText = (this.ClientSize.Width).ToString();
+                    nod_cil = nod_loadxmldoc.SelectSingleNode(statickacesta + "/YSize");
+                    nod_cil.LastChild.InnerText = (this.ClientSize.Height).ToString();
+                    nod_cil = nod_loadxmldoc.SelectSingleNode(statickacesta + "/XPosition");
+                    nod_cil.LastChild.InnerText = (this.Location.X).ToString();
+                    nod_cil = nod_loadxmldoc.SelectSingleNode(statickacesta + "/YPosition");
+                    nod_cil.LastChild.InnerText = (this.Location.Y).ToString();
+                }
                 nod_cil = nod_loadxmldoc.SelectSingleNode(statickacesta + "/CestaProUkladaniDat");
                 nod_cil.LastChild.InnerText = promene.ZobrazeniMerenychDat.CestaProUkladaniDat;
                 loadxmldoc.Save("PoziceOken.xml");
