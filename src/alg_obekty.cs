@@ -12,6 +12,7 @@ namespace Vyvojove_prostredi_FENVENO
         RadioButton[] radioButton1 = new RadioButton[20];
         TextBox[] textBox1 = new TextBox[20];
         Button[] button1 = new Button[20];
+        UserControl1 uzivatelu;
         Label[] label1 = new Label[20];
         ComboBox[] comboBox1 = new ComboBox[20];
         /// <summary>
@@ -185,7 +186,7 @@ namespace Vyvojove_prostredi_FENVENO
                     {
                         radioButton1[i].Checked = true;
                         promene.obekty.vybranyobjekt = i + 20 * promene.obekty.stranka;
-                        UserControl1 uzivatelu = new UserControl1();
+                        if (uzivatelu == null) { uzivatelu = new UserControl1(); components.Add(uzivatelu); }
                         Point drachu = new Point();
                         drachu = DesktopLocation;
                         drachu.X += 385;

@@ -137,6 +137,7 @@ namespace Vyvojove_prostredi_FENVENO
                 timer1.Stop();
                 timer1.Dispose();
                 this.Dispose();
+                return;
             }
 
 
@@ -261,6 +262,8 @@ namespace Vyvojove_prostredi_FENVENO
             graph.DrawLine(myPen2, X0, (float)(Y0 + vyska - PromenlivaI * (float)vyska / (float)TMAX), (float)(X0 + ((float)TE + 1 - TEMIN) * sirka / (TI - TEMIN + 2)), (float)(Y0 + vyska - PromenlivaI * (float)vyska / (float)TMAX));
             graph.DrawLine(myPen2, (float)(X0 + (TE + 1 - TEMIN) * sirka / (TI - TEMIN + 2)), (float)(Y0 + vyska - PromenlivaI * (float)vyska / (float)TMAX), (float)(X0 + (TE + 1 - TEMIN) * sirka / (TI - TEMIN + 2)), Y0 + vyska);
             textBox2.Text = PromenlivaI.ToString() + "°C";
+            myFont.Dispose(); myBrush.Dispose(); PenBold.Dispose();
+            myPen.Dispose(); myPen1.Dispose(); myPen2.Dispose(); myPen3.Dispose(); myPen5.Dispose();
         }
         internal static double NtaOdmocnina(double x, double n)
         {
@@ -269,7 +272,7 @@ namespace Vyvojove_prostredi_FENVENO
             double vypomoc1 = x;
             double vypomoc2 = 0;
             if (x < 1)
-                vypomoc1 = n * x * 10;
+                vypomoc1 = 1;
             mocnina = (x / 2);
             for (int i = 0; i < 20; i++)
             {
@@ -454,7 +457,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((i > 141) && (i < 252) && (promene.data.nazev[i] != ""))
                         this.comboBox2.Items.Add(i.ToString() + " R" + (i - 141).ToString() + " " + promene.data.nazev[i]);
                 }
-                this.comboBox2.SelectedIndex = this.comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString());
+                this.comboBox2.SelectedIndex = this.comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 1] & 192) == 192)
             {
@@ -469,7 +472,7 @@ namespace Vyvojove_prostredi_FENVENO
                         this.comboBox2.Items.Add((i + 1).ToString() + " " + promene.menuprvky.prvky[i]);
                     }
                 }
-                this.comboBox2.SelectedIndex = this.comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString());
+                this.comboBox2.SelectedIndex = this.comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString() + " ");
             }
         }
         private void ComboBox12SelectedIndexChanged(object sender, System.EventArgs e)
@@ -612,7 +615,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((i > 141) && (i < 252) && (promene.data.nazev[i] != ""))
                         this.comboBox13.Items.Add(i.ToString() + " R" + (i - 141).ToString() + " " + promene.data.nazev[i]);
                 }
-                this.comboBox13.SelectedIndex = this.comboBox13.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString());
+                this.comboBox13.SelectedIndex = this.comboBox13.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 3] & 192) == 192)
             {
@@ -627,7 +630,7 @@ namespace Vyvojove_prostredi_FENVENO
                         this.comboBox13.Items.Add((i + 1).ToString() + " " + promene.menuprvky.prvky[i]);
                     }
                 }
-                this.comboBox13.SelectedIndex = this.comboBox13.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString());
+                this.comboBox13.SelectedIndex = this.comboBox13.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString() + " ");
             }
         }
 
@@ -785,7 +788,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((i > 141) && (i < 252) && (promene.data.nazev[i] != ""))
                         this.comboBox4.Items.Add(i.ToString() + " R" + (i - 141).ToString() + " " + promene.data.nazev[i]);
                 }
-                this.comboBox4.SelectedIndex = this.comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4].ToString());
+                this.comboBox4.SelectedIndex = this.comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 5] & 192) == 192)
             {
@@ -800,7 +803,7 @@ namespace Vyvojove_prostredi_FENVENO
                         this.comboBox4.Items.Add((i + 1).ToString() + " " + promene.menuprvky.prvky[i]);
                     }
                 }
-                this.comboBox4.SelectedIndex = this.comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4].ToString());
+                this.comboBox4.SelectedIndex = this.comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4].ToString() + " ");
             }
         }
 
@@ -830,7 +833,7 @@ namespace Vyvojove_prostredi_FENVENO
                 if ((i > 141) && (i < 252) && (promene.data.nazev[i] != ""))
                     this.comboBox6.Items.Add(i.ToString() + " R" + (i - 141).ToString() + " " + promene.data.nazev[i]);
             }
-            this.comboBox6.SelectedIndex = this.comboBox6.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 7].ToString());
+            this.comboBox6.SelectedIndex = this.comboBox6.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 7].ToString() + " ");
         }
 
         private void ComboBox21SelectedIndexChanged(object sender, EventArgs e)
@@ -999,7 +1002,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((i > 141) && (i < 252) && (promene.data.nazev[i] != ""))
                         this.comboBox11.Items.Add(i.ToString() + " R" + (i - 141).ToString() + " " + promene.data.nazev[i]);
                 }
-                this.comboBox11.SelectedIndex = this.comboBox11.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 9].ToString());
+                this.comboBox11.SelectedIndex = this.comboBox11.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 9].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 10] & 192) == 192)
             {
@@ -1014,7 +1017,7 @@ namespace Vyvojove_prostredi_FENVENO
                         this.comboBox11.Items.Add((i + 1).ToString() + " " + promene.menuprvky.prvky[i]);
                     }
                 }
-                this.comboBox11.SelectedIndex = this.comboBox11.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 9].ToString());
+                this.comboBox11.SelectedIndex = this.comboBox11.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 9].ToString() + " ");
             }
         }
 
@@ -1158,7 +1161,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((i > 141) && (i < 252) && (promene.data.nazev[i] != ""))
                         this.comboBox15.Items.Add(i.ToString() + " R" + (i - 141).ToString() + " " + promene.data.nazev[i]);
                 }
-                this.comboBox15.SelectedIndex = this.comboBox15.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 11].ToString());
+                this.comboBox15.SelectedIndex = this.comboBox15.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 11].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12] & 192) == 192)
             {
@@ -1173,7 +1176,7 @@ namespace Vyvojove_prostredi_FENVENO
                         this.comboBox15.Items.Add((i + 1).ToString() + " " + promene.menuprvky.prvky[i]);
                     }
                 }
-                this.comboBox15.SelectedIndex = this.comboBox15.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 11].ToString());
+                this.comboBox15.SelectedIndex = this.comboBox15.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 11].ToString() + " ");
             }
         }
         private void ComboBox18SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1317,7 +1320,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((i > 141) && (i < 252) && (promene.data.nazev[i] != ""))
                         this.comboBox17.Items.Add(i.ToString() + " R" + (i - 141).ToString() + " " + promene.data.nazev[i]);
                 }
-                this.comboBox17.SelectedIndex = this.comboBox17.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 13].ToString());
+                this.comboBox17.SelectedIndex = this.comboBox17.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 13].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14] & 192) == 192)
             {
@@ -1332,7 +1335,7 @@ namespace Vyvojove_prostredi_FENVENO
                         this.comboBox17.Items.Add((i + 1).ToString() + " " + promene.menuprvky.prvky[i]);
                     }
                 }
-                this.comboBox17.SelectedIndex = this.comboBox17.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 13].ToString());
+                this.comboBox17.SelectedIndex = this.comboBox17.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 13].ToString() + " ");
             }
         }
 
@@ -1478,7 +1481,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((i > 141) && (i < 252) && (promene.data.nazev[i] != ""))
                         this.comboBox19.Items.Add(i.ToString() + " R" + (i - 141).ToString() + " " + promene.data.nazev[i]);
                 }
-                this.comboBox19.SelectedIndex = this.comboBox19.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 15].ToString());
+                this.comboBox19.SelectedIndex = this.comboBox19.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 15].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 16] & 192) == 192)
             {
@@ -1493,7 +1496,7 @@ namespace Vyvojove_prostredi_FENVENO
                         this.comboBox19.Items.Add((i + 1).ToString() + " " + promene.menuprvky.prvky[i]);
                     }
                 }
-                this.comboBox19.SelectedIndex = this.comboBox19.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 15].ToString());
+                this.comboBox19.SelectedIndex = this.comboBox19.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 15].ToString() + " ");
             }
         }
         private void ComboBox27SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1569,7 +1572,7 @@ namespace Vyvojove_prostredi_FENVENO
                     {
                         int vysledek = 0;
                         vysledek = this.comboBox26.SelectedIndex;
-                        this.comboBox24.SelectedIndex = this.comboBox26.SelectedIndex;
+                        this.comboBox24.SelectedIndex = this.comboBox26.SelectedIndex - 1;
                         promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 17] = (byte)(vysledek & 0xFF);
                         promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 18] = (byte)(64 | ((vysledek & 0xFF00) >> 8));
                     }
@@ -1622,7 +1625,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((i > 141) && (i < 252) && (promene.data.nazev[i] != ""))
                         this.comboBox26.Items.Add(i.ToString() + " R" + (i - 141).ToString() + " " + promene.data.nazev[i]);
                 }
-                this.comboBox26.SelectedIndex = this.comboBox26.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 17].ToString());
+                this.comboBox26.SelectedIndex = this.comboBox26.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 17].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 18] & 192) == 192)
             {
@@ -1637,7 +1640,7 @@ namespace Vyvojove_prostredi_FENVENO
                         this.comboBox26.Items.Add((i + 1).ToString() + " " + promene.menuprvky.prvky[i]);
                     }
                 }
-                this.comboBox26.SelectedIndex = this.comboBox26.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 17].ToString());
+                this.comboBox26.SelectedIndex = this.comboBox26.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 17].ToString() + " ");
             }
         }
 
@@ -1647,7 +1650,7 @@ namespace Vyvojove_prostredi_FENVENO
 
         private void ComboBox7SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            promene.filechange = true;
+            if (promene.obekty.prepoctiobekty10 == false) promene.filechange = true;
             TMAX = comboBox7.SelectedIndex - 328;
             if ((this.comboBox1.SelectedIndex == 1))
             {
@@ -1663,7 +1666,7 @@ namespace Vyvojove_prostredi_FENVENO
 
         private void ComboBox8SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            promene.filechange = true;
+            if (promene.obekty.prepoctiobekty10 == false) promene.filechange = true;
             TE = comboBox8.SelectedIndex - 328;
             if ((this.comboBox12.SelectedIndex == 1))
             {
@@ -1680,7 +1683,7 @@ namespace Vyvojove_prostredi_FENVENO
 
         private void ComboBox9SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            promene.filechange = true;
+            if (promene.obekty.prepoctiobekty10 == false) promene.filechange = true;
             TI = comboBox9.SelectedIndex - 328;
             if ((this.comboBox3.SelectedIndex == 1))
             {
@@ -1696,7 +1699,7 @@ namespace Vyvojove_prostredi_FENVENO
 
         private void ComboBox10SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            promene.filechange = true;
+            if (promene.obekty.prepoctiobekty10 == false) promene.filechange = true;
             TEMIN = comboBox10.SelectedIndex - 328;
             if ((this.comboBox14.SelectedIndex == 1))
             {
@@ -1716,7 +1719,7 @@ namespace Vyvojove_prostredi_FENVENO
 
         private void ComboBox24SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            promene.filechange = true;
+            if (promene.obekty.prepoctiobekty10 == false) promene.filechange = true;
             N = 1 + comboBox24.SelectedIndex / 100d;
             if ((this.comboBox27.SelectedIndex == 1))
             {
@@ -1732,7 +1735,7 @@ namespace Vyvojove_prostredi_FENVENO
 
         private void ComboBox25SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            promene.filechange = true;
+            if (promene.obekty.prepoctiobekty10 == false) promene.filechange = true;
             TW1 = comboBox25.SelectedIndex - 328;
             if ((this.comboBox16.SelectedIndex == 1))
             {
@@ -1748,7 +1751,7 @@ namespace Vyvojove_prostredi_FENVENO
 
         private void ComboBox23SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            promene.filechange = true;
+            if (promene.obekty.prepoctiobekty10 == false) promene.filechange = true;
             TW2 = comboBox23.SelectedIndex - 328;
             if ((this.comboBox18.SelectedIndex == 1))
             {
@@ -1764,7 +1767,7 @@ namespace Vyvojove_prostredi_FENVENO
 
         private void ComboBox22SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            promene.filechange = true;
+            if (promene.obekty.prepoctiobekty10 == false) promene.filechange = true;
             OF = comboBox22.SelectedIndex - 328;
             if ((this.comboBox20.SelectedIndex == 1))
             {

@@ -52,6 +52,7 @@ namespace Vyvojove_prostredi_FENVENO
 				timer1.Stop();
 				timer1.Dispose();
 				Dispose();						// Destruujeme tento objekt. Uvolnja pamet a tim se nevykresli.
+				return;
 			}
 
 
@@ -119,9 +120,9 @@ namespace Vyvojove_prostredi_FENVENO
                                     															 if ((i > 141) && (i < 252) && (promene.data.nazev[i] != "")) comboBox2.Items.Add(i.ToString() + " R" + (i-141).ToString() + " " + promene.data.nazev[i]);
    															   							       }																					   		   
 																					   		   // FindString matches the start of an item's text.
-																					   		   // When no item starts with the stored number, it
+																					   		   // When no item starts with the stored number and a space, it
 																					   		   // returns -1 and the selection is cleared.
-																					   		   comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0] .ToString());
+																					   		   comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0] .ToString() + " ");
 																					  			  }
 			
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 1] & 0xc0) == 0xc0) {comboBox1.SelectedIndex = 3;
@@ -139,7 +140,7 @@ namespace Vyvojove_prostredi_FENVENO
       															 							       	   comboBox2.Items.Add((i+1).ToString() + " " +  promene.menuprvky.prvky[i]);
                                                                                                      }
    															   							       }													   		   																					   		   
-																					   		   comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString());
+																					   		   comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString() + " ");
 																					  			  }
 			
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 3] & 0xc0) == 0x00) {comboBox5.SelectedIndex = 0;
@@ -169,7 +170,7 @@ namespace Vyvojove_prostredi_FENVENO
   																					           	 if ((i > 82) && (i < 142) && (promene.data.vystupy_konfigurace[i-83] != 0))                      comboBox4.Items.Add(i.ToString() + " OUT" + (i-82).ToString() + " " + promene.data.nazev[i]);
                                     															 if ((i > 141) && (i < 252) && (promene.data.nazev[i] != "")) comboBox4.Items.Add(i.ToString() + " R" + (i-141).ToString() + " " + promene.data.nazev[i]);
     															   							       }																					   		   
-																					   		   comboBox4.SelectedIndex = comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString());
+																					   		   comboBox4.SelectedIndex = comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString() + " ");
 																					  			  }
 			
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 3] & 0xc0) == 0xc0) {comboBox5.SelectedIndex = 3;
@@ -183,7 +184,7 @@ namespace Vyvojove_prostredi_FENVENO
       															 							       	   comboBox4.Items.Add((i+1).ToString() + " " +  promene.menuprvky.prvky[i]);
                                                                                                      }
     															   							       }													   		   																					   		   
-																					   		   comboBox4.SelectedIndex = comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString());
+																					   		   comboBox4.SelectedIndex = comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString() + " ");
 																					  			  }
 
 						  // Pulse-counting input. Its address is in byte 6, and it is always of
@@ -196,7 +197,7 @@ namespace Vyvojove_prostredi_FENVENO
   							       if ((i > 82) && (i < 142) && (promene.data.vystupy_konfigurace[i-83] != 0))                      comboBox6.Items.Add(i.ToString() + " OUT" + (i-82).ToString() + " " + promene.data.nazev[i]);
                                    if ((i > 141) && (i < 252) && (promene.data.nazev[i] != "")) comboBox6.Items.Add(i.ToString() + " R" + (i-141).ToString() + " " + promene.data.nazev[i]);
 									 }  							   							      
-  							   comboBox6.SelectedIndex = comboBox6.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 6].ToString());
+  							   comboBox6.SelectedIndex = comboBox6.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 6].ToString() + " ");
 
 						  // Register for the instant gain, stored in byte 10.
 						  comboBox7.Items.Clear();
@@ -207,7 +208,7 @@ namespace Vyvojove_prostredi_FENVENO
   							       if ((i > 82) && (i < 142) && (promene.data.vystupy_konfigurace[i-83] != 0))                      comboBox7.Items.Add(i.ToString() + " OUT" + (i-82).ToString() + " " + promene.data.nazev[i]);
                                    if ((i > 141) && (i < 252) && (promene.data.nazev[i] != "")) comboBox7.Items.Add(i.ToString() + " R" + (i-141).ToString() + " " + promene.data.nazev[i]);
 									 }  							   							      
-  							   comboBox7.SelectedIndex = comboBox7.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 10].ToString());
+  							   comboBox7.SelectedIndex = comboBox7.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 10].ToString() + " ");
 						  // The heat constant is little-endian: low byte 4, high byte 5.
 						  textBox3.Text = ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 5]<<8) + promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4]).ToString();
   							  // The flow per pulse is big-endian, the opposite order: high byte 8,
@@ -228,7 +229,7 @@ namespace Vyvojove_prostredi_FENVENO
 				{comboBox27.Items.Add((i+1).ToString() + " " + promene.data.ProvozniHodiny[i]);}
   		 try 
   		   {
-			    comboBox27.SelectedIndex = comboBox27.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 11].ToString()); 
+			    comboBox27.SelectedIndex = comboBox27.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 11].ToString() + " "); 
 		   }
 		    catch (System.Exception )
   		   {
@@ -452,7 +453,7 @@ namespace Vyvojove_prostredi_FENVENO
 			{
 				// The file is marked changed before parsing, so it stays marked even when the text
 				// does not parse.
-				promene.filechange = true;
+				if (promene.obekty.prepoctiobekty11 == false) promene.filechange = true;
 				// Only 16 bits are kept, and higher bits are dropped. For example, 4186 = 0x105A
 				// is stored as byte 4 = 0x5A and byte 5 = 0x10.
 				promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4] = (byte) (Convert.ToInt32(textBox3.Text) & 0xff);

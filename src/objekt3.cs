@@ -84,6 +84,7 @@ namespace Vyvojove_prostredi_FENVENO
                 timer1.Stop();
                 timer1.Dispose();
                 Dispose();
+                return;
             }
             
             // This runs before the redraw, so on the tick that loads a new object the preview is
@@ -280,17 +281,17 @@ namespace Vyvojove_prostredi_FENVENO
                     s3 = "(";
                     s4 = "";
                     s5 = "";
-                    s6 = "";
-                    s7 = ")";
-                    s8 = "";
+                    s6 = ")";
+                    s7 = "(";
+                    s8 = ")";
                     qs1 = "(";
                     qs2 = ")";
                     qs3 = "(";
                     qs4 = "";
                     qs5 = "";
-                    qs6 = "";
-                    qs7 = ")";
-                    qs8 = "";
+                    qs6 = ")";
+                    qs7 = "(";
+                    qs8 = ")";
                     
                     break;
                 case 3:
@@ -367,9 +368,9 @@ namespace Vyvojove_prostredi_FENVENO
             try
             {
                 // FindString matches by prefix and returns the first item whose text starts with
-                // the stored number, or -1 if none does. -1 leaves nothing selected. Any exception
-                // falls back to the "---" placeholder.
-                comboBox27.SelectedIndex = comboBox27.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 18].ToString());
+                // the stored number and a space, or -1 if none does. -1 leaves nothing selected.
+                // Any exception falls back to the "---" placeholder.
+                comboBox27.SelectedIndex = comboBox27.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 18].ToString() + " ");
             }
             catch (Exception)
             {
@@ -422,7 +423,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((n > 82) && (n < 142) && (promene.data.vystupy_konfigurace[n - 83] != 0x00)) comboBox26.Items.Add(n.ToString() + " OUT" + (n - 82).ToString() + " " + promene.data.nazev[n]);
                     if ((n > 141) && (n < 252) && (promene.data.nazev[n] != "")) comboBox26.Items.Add(n.ToString() + " R" + (n - 141).ToString() + " " + promene.data.nazev[n]);
                 }
-                comboBox26.SelectedIndex = comboBox26.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 16].ToString());
+                comboBox26.SelectedIndex = comboBox26.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 16].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 17] & 0xE0) == 0xC0)
             {
@@ -441,7 +442,7 @@ namespace Vyvojove_prostredi_FENVENO
                         comboBox26.Items.Add((n + 1).ToString() + " " + promene.menuprvky.prvky[n]);
                     }
                 }
-                comboBox26.SelectedIndex = comboBox26.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 16].ToString());
+                comboBox26.SelectedIndex = comboBox26.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 16].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 17] & 0xE0) == 0xE0)
             {
@@ -511,7 +512,7 @@ namespace Vyvojove_prostredi_FENVENO
                 // For variables the stored number is found again by its text prefix. A number that
                 // is no longer listed, for example an input whose configuration was cleared,
                 // leaves no selection.
-                comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString());
+                comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 1] & 0xC0) == 0xC0)
             {
@@ -526,7 +527,7 @@ namespace Vyvojove_prostredi_FENVENO
                         comboBox2.Items.Add((n + 1).ToString() + " " + promene.menuprvky.prvky[n]);
                     }
                 }
-                comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString());
+                comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString() + " ");
             }
 
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 3] & 0xC0) == 0)
@@ -564,7 +565,7 @@ namespace Vyvojove_prostredi_FENVENO
                 }
                 try
                 {
-                    comboBox4.SelectedIndex = comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString());
+                    comboBox4.SelectedIndex = comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString() + " ");
                 }
                 catch (Exception)
                 {
@@ -586,7 +587,7 @@ namespace Vyvojove_prostredi_FENVENO
                 }
                 try
                 {
-                    comboBox4.SelectedIndex = comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString());
+                    comboBox4.SelectedIndex = comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString() + " ");
                 }
                 catch (Exception)
                 {
@@ -643,7 +644,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((n > 82) && (n < 142) && (promene.data.vystupy_konfigurace[n - 83] != 0x00)) comboBox9.Items.Add(n.ToString() + " OUT" + (n - 82).ToString() + " " + promene.data.nazev[n]);
                     if ((n > 141) && (n < 252) && (promene.data.nazev[n] != "")) comboBox9.Items.Add(n.ToString() + " R" + (n - 141).ToString() + " " + promene.data.nazev[n]);
                 }
-                comboBox9.SelectedIndex = comboBox9.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4].ToString());
+                comboBox9.SelectedIndex = comboBox9.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 5] & 0xC0) == 0xC0)
             {
@@ -658,7 +659,7 @@ namespace Vyvojove_prostredi_FENVENO
                         comboBox9.Items.Add((n + 1).ToString() + " " + promene.menuprvky.prvky[n]);
                     }
                 }
-                comboBox9.SelectedIndex = comboBox9.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4].ToString());
+                comboBox9.SelectedIndex = comboBox9.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4].ToString() + " ");
             }
 
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 7] & 0xC0) == 0)
@@ -694,7 +695,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((n > 82) && (n < 142) && (promene.data.vystupy_konfigurace[n - 83] != 0x00)) comboBox6.Items.Add(n.ToString() + " OUT" + (n - 82).ToString() + " " + promene.data.nazev[n]);
                     if ((n > 141) && (n < 252) && (promene.data.nazev[n] != "")) comboBox6.Items.Add(n.ToString() + " R" + (n - 141).ToString() + " " + promene.data.nazev[n]);
                 }
-                comboBox6.SelectedIndex = comboBox6.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 6].ToString());
+                comboBox6.SelectedIndex = comboBox6.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 6].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 7] & 0xC0) == 0xC0)
             {
@@ -711,7 +712,7 @@ namespace Vyvojove_prostredi_FENVENO
                 }
                 try
                 {
-                    comboBox6.SelectedIndex = comboBox6.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 6].ToString());
+                    comboBox6.SelectedIndex = comboBox6.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 6].ToString() + " ");
                 }
                 catch (Exception)
                 {
@@ -766,7 +767,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((n > 82) && (n < 142) && (promene.data.vystupy_konfigurace[n - 83] != 0x00)) comboBox14.Items.Add(n.ToString() + " OUT" + (n - 82).ToString() + " " + promene.data.nazev[n]);
                     if ((n > 141) && (n < 252) && (promene.data.nazev[n] != "")) comboBox14.Items.Add(n.ToString() + " R" + (n - 141).ToString() + " " + promene.data.nazev[n]);
                 }
-                comboBox14.SelectedIndex = comboBox14.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 8].ToString());
+                comboBox14.SelectedIndex = comboBox14.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 8].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 9] & 0xC0) == 0xC0)
             {
@@ -781,7 +782,7 @@ namespace Vyvojove_prostredi_FENVENO
                         comboBox14.Items.Add((n + 1).ToString() + " " + promene.menuprvky.prvky[n]);
                     }
                 }
-                comboBox14.SelectedIndex = comboBox14.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 8].ToString());
+                comboBox14.SelectedIndex = comboBox14.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 8].ToString() + " ");
             }
 
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 11] & 0xC0) == 0)
@@ -817,7 +818,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((n > 82) && (n < 142) && (promene.data.vystupy_konfigurace[n - 83] != 0x00)) comboBox11.Items.Add(n.ToString() + " OUT" + (n - 82).ToString() + " " + promene.data.nazev[n]);
                     if ((n > 141) && (n < 252) && (promene.data.nazev[n] != "")) comboBox11.Items.Add(n.ToString() + " R" + (n - 141).ToString() + " " + promene.data.nazev[n]);
                 }
-                comboBox11.SelectedIndex = comboBox11.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 10].ToString());
+                comboBox11.SelectedIndex = comboBox11.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 10].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 11] & 0xC0) == 0xC0)
             {
@@ -834,7 +835,7 @@ namespace Vyvojove_prostredi_FENVENO
                 }
                 try
                 {
-                    comboBox11.SelectedIndex = comboBox11.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 10].ToString());
+                    comboBox11.SelectedIndex = comboBox11.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 10].ToString() + " ");
                 }
                 catch (Exception)
                 {
@@ -889,7 +890,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((n > 82) && (n < 142) && (promene.data.vystupy_konfigurace[n - 83] != 0x00)) comboBox19.Items.Add(n.ToString() + " OUT" + (n - 82).ToString() + " " + promene.data.nazev[n]);
                     if ((n > 141) && (n < 252) && (promene.data.nazev[n] != "")) comboBox19.Items.Add(n.ToString() + " R" + (n - 141).ToString() + " " + promene.data.nazev[n]);
                 }
-                comboBox19.SelectedIndex = comboBox19.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12].ToString());
+                comboBox19.SelectedIndex = comboBox19.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 13] & 0xC0) == 0xC0)
             {
@@ -904,7 +905,7 @@ namespace Vyvojove_prostredi_FENVENO
                         comboBox19.Items.Add((n + 1).ToString() + " " + promene.menuprvky.prvky[n]);
                     }
                 }
-                comboBox19.SelectedIndex = comboBox19.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12].ToString());
+                comboBox19.SelectedIndex = comboBox19.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12].ToString() + " ");
             }
 
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 15] & 0xC0) == 0)
@@ -940,7 +941,7 @@ namespace Vyvojove_prostredi_FENVENO
                     if ((n > 82) && (n < 142) && (promene.data.vystupy_konfigurace[n - 83] != 0x00)) comboBox16.Items.Add(n.ToString() + " OUT" + (n - 82).ToString() + " " + promene.data.nazev[n]);
                     if ((n > 141) && (n < 252) && (promene.data.nazev[n] != "")) comboBox16.Items.Add(n.ToString() + " R" + (n - 141).ToString() + " " + promene.data.nazev[n]);
                 }
-                comboBox16.SelectedIndex = comboBox16.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14].ToString());
+                comboBox16.SelectedIndex = comboBox16.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 15] & 0xC0) == 0xC0)
             {
@@ -955,7 +956,7 @@ namespace Vyvojove_prostredi_FENVENO
                         comboBox16.Items.Add((n + 1).ToString() + " " + promene.menuprvky.prvky[n]);
                     }
                 }
-                comboBox16.SelectedIndex = comboBox16.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14].ToString());
+                comboBox16.SelectedIndex = comboBox16.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14].ToString() + " ");
             }
             try
             {

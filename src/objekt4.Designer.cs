@@ -63,9 +63,9 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			if(!promene.obekty.prepoctiobekty4)
 			{
-				promene.filechange = true;
 				if(!prekreslovaniobrayovky)
 				{
+					promene.filechange = true;
 					promene.obekty.prepoctiobekty4 = true;
 					for(int i=0;i<9;i++)
 					{
@@ -105,7 +105,7 @@ namespace Vyvojove_prostredi_FENVENO
 									if(j>82 && j<142 && promene.data.vystupy_konfigurace[j-83] > 0) cb2[i].Items.Add(j.ToString() + " OUT" + (j-82).ToString() + " " + promene.data.nazev[j]);
 									if(j>141 && j<252 && promene.data.nazev[j] != "") cb2[i].Items.Add(j.ToString()+ " R" + (j-141).ToString()+ " " + promene.data.nazev[j]);
 								}
-								cb2[i].SelectedIndex = cb2[i].FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,0+(i*2)].ToString());
+								cb2[i].SelectedIndex = cb2[i].FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,0+(i*2)].ToString() + " ");
 								break;
 							case 3:
 								promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,(i*2)+1] &= 63;
@@ -120,7 +120,7 @@ namespace Vyvojove_prostredi_FENVENO
 										cb2[i].Items.Add((j+1).ToString()+ " " + promene.menuprvky.prvky[j]);
 									}
 								}
-								cb2[i].SelectedIndex = cb2[i].FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,0+(i*2)].ToString());
+								cb2[i].SelectedIndex = cb2[i].FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,0+(i*2)].ToString() + " ");
 								break;
 						}
 					}
@@ -198,7 +198,7 @@ namespace Vyvojove_prostredi_FENVENO
 						if(j>82 && j<142 && promene.data.vystupy_konfigurace[j-83] > 0) cb2[i].Items.Add(j.ToString() + " OUT" + (j-82).ToString() + " " + promene.data.nazev[j]);
 						if(j>141 && j<252 && promene.data.nazev[j] != "") cb2[i].Items.Add(j.ToString()+ " R" + (j-141).ToString()+ " " + promene.data.nazev[j]);
 					}
-					cb2[i].SelectedIndex = cb2[i].FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,0+(i*2)].ToString());
+					cb2[i].SelectedIndex = cb2[i].FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,0+(i*2)].ToString() + " ");
 				}
 				if(((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,(i*2)+1] & 192) >> 6) == 3)	// uzivatelske menu
 				{
@@ -213,7 +213,7 @@ namespace Vyvojove_prostredi_FENVENO
 							cb2[i].Items.Add((j+1).ToString()+ " " + promene.menuprvky.prvky[j]);
 						}
 					}
-					cb2[i].SelectedIndex = cb2[i].FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,0+(i*2)].ToString());
+					cb2[i].SelectedIndex = cb2[i].FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,0+(i*2)].ToString() + " ");
 				}
 			}
 			prekreslovaniobrayovky = false;
@@ -230,7 +230,7 @@ namespace Vyvojove_prostredi_FENVENO
 				if(j>82 && j<142 && promene.data.vystupy_konfigurace[j-83] > 0) comboBox1.Items.Add(j.ToString() + " OUT" + (j-82).ToString() + " " + promene.data.nazev[j]);
 				if(j>141 && j<252 && promene.data.nazev[j] != "") comboBox1.Items.Add(j.ToString()+ " R" + (j-141).ToString()+ " " + promene.data.nazev[j]);
 			}
-			comboBox1.SelectedIndex = comboBox1.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,18].ToString());
+			comboBox1.SelectedIndex = comboBox1.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,18].ToString() + " ");
         	prekreslovaniobrayovky = false;
         }
         #endregion
@@ -255,6 +255,7 @@ namespace Vyvojove_prostredi_FENVENO
 				timer1.Stop();
 				timer1.Dispose();	// zrusime timer
 				Dispose();
+				return;
 			}
 			if(promene.obekty.prepoctiobekty4 && textBox1.Text == "abc")
 			{
@@ -266,9 +267,9 @@ namespace Vyvojove_prostredi_FENVENO
 		{
 			if(!promene.obekty.prepoctiobekty4)
 			{
-				promene.filechange = true;
 				if(!prekreslovaniobrayovky)
 				{
+					promene.filechange = true;
 					promene.obekty.parametryobektu[promene.obekty.vybranyobjekt,18] = (byte)vratcislo(comboBox1.Text);
 				}
 			}

@@ -138,10 +138,10 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox2.Items.Add(i.ToString()+" R"+(i-141).ToString()+" "+promene.data.nazev[i]);
            			}
 				}
-				// FindString selects the first item whose text begins with the stored number's
-				// digits. With no match it returns -1 and the box is left unselected rather than
+				// FindString selects the first item whose text begins with the stored number and
+				// a space. With no match it returns -1 and the box is left unselected rather than
 				// throwing.
-				comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString());
+				comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString() + " ");
 			}
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 1] & 192)==192)
 			{
@@ -161,7 +161,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox2.Items.Add((i+1).ToString()+" "+promene.menuprvky.prvky[i]);
            			}
 				}
-				comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString());
+				comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 0].ToString() + " ");
 			}
 			
 			
@@ -215,7 +215,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox4.Items.Add(i.ToString()+" R"+(i-141).ToString()+" "+promene.data.nazev[i]);
            			}
 				}
-				comboBox4.SelectedIndex = comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString());
+				comboBox4.SelectedIndex = comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString() + " ");
 			}
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 3] & 192)==192)
 			{
@@ -232,7 +232,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox4.Items.Add((i+1).ToString()+" "+promene.menuprvky.prvky[i]);
            			}
 				}
-				comboBox4.SelectedIndex = comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString());
+				comboBox4.SelectedIndex = comboBox4.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 2].ToString() + " ");
 			}
 			
 			try
@@ -302,7 +302,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox9.Items.Add(i.ToString()+" R"+(i-141).ToString()+" "+promene.data.nazev[i]);
            			}
 				}
-				comboBox9.SelectedIndex = comboBox9.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4].ToString());
+				comboBox9.SelectedIndex = comboBox9.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4].ToString() + " ");
 			}
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 5] & 192)==192)
 			{
@@ -319,7 +319,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox9.Items.Add((i+1).ToString()+" "+promene.menuprvky.prvky[i]);
            			}
 				}
-				comboBox9.SelectedIndex = comboBox9.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4].ToString());
+				comboBox9.SelectedIndex = comboBox9.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 4].ToString() + " ");
 			}
 
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 7] & 192)==0)
@@ -369,7 +369,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox6.Items.Add(i.ToString()+" R"+(i-141).ToString()+" "+promene.data.nazev[i]);
            			}
 				}
-				comboBox6.SelectedIndex = comboBox6.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 6].ToString());
+				comboBox6.SelectedIndex = comboBox6.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 6].ToString() + " ");
 			}
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 7] & 192)==192)
 			{
@@ -386,7 +386,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox6.Items.Add((i+1).ToString()+" "+promene.menuprvky.prvky[i]);
            			}
 				}
-				comboBox6.SelectedIndex = comboBox6.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 6].ToString());
+				comboBox6.SelectedIndex = comboBox6.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 6].ToString() + " ");
 			}
 			
 			try
@@ -454,7 +454,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox14.Items.Add(i.ToString()+" R"+(i-141).ToString()+" "+promene.data.nazev[i]);
            			}
 				}
-				comboBox14.SelectedIndex = comboBox14.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 8].ToString());
+				comboBox14.SelectedIndex = comboBox14.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 8].ToString() + " ");
 			}
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 9] & 192)==192)
 			{
@@ -471,7 +471,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox14.Items.Add((i+1).ToString()+" "+promene.menuprvky.prvky[i]);
            			}
 				}
-				comboBox14.SelectedIndex = comboBox14.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 8].ToString());
+				comboBox14.SelectedIndex = comboBox14.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 8].ToString() + " ");
 			}
 
 
@@ -522,7 +522,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox11.Items.Add(i.ToString()+" R"+(i-141).ToString()+" "+promene.data.nazev[i]);
            			}
 				}
-				comboBox11.SelectedIndex = comboBox11.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 10].ToString());
+				comboBox11.SelectedIndex = comboBox11.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 10].ToString() + " ");
 			}
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 11] & 192)==192)
 			{
@@ -539,7 +539,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox11.Items.Add((i+1).ToString()+" "+promene.menuprvky.prvky[i]);
            			}
 				}
-				comboBox11.SelectedIndex = comboBox11.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 10].ToString());
+				comboBox11.SelectedIndex = comboBox11.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 10].ToString() + " ");
 			}
 			
 			try
@@ -607,7 +607,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox19.Items.Add(i.ToString()+" R"+(i-141).ToString()+" "+promene.data.nazev[i]);
            			}
 				}
-				comboBox19.SelectedIndex = comboBox19.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12].ToString());
+				comboBox19.SelectedIndex = comboBox19.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12].ToString() + " ");
 			}
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 13] & 192)==192)
 			{
@@ -624,7 +624,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox19.Items.Add((i+1).ToString()+" "+promene.menuprvky.prvky[i]);
            			}
 				}
-				comboBox19.SelectedIndex = comboBox19.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12].ToString());
+				comboBox19.SelectedIndex = comboBox19.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12].ToString() + " ");
 			}
 			
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 15] & 192)==0)
@@ -674,7 +674,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox16.Items.Add(i.ToString()+" R"+(i-141).ToString()+" "+promene.data.nazev[i]);
            			}
 				}
-				comboBox16.SelectedIndex = comboBox16.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14].ToString());
+				comboBox16.SelectedIndex = comboBox16.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14].ToString() + " ");
 			}
 			if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 15] & 192)==192)
 			{
@@ -691,7 +691,7 @@ namespace Vyvojove_prostredi_FENVENO
 						comboBox16.Items.Add((i+1).ToString()+" "+promene.menuprvky.prvky[i]);
            			}
 				}
-				comboBox16.SelectedIndex = comboBox16.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14].ToString());
+				comboBox16.SelectedIndex = comboBox16.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14].ToString() + " ");
 			}
 
 			try
@@ -722,7 +722,7 @@ namespace Vyvojove_prostredi_FENVENO
    			{
 				// No item text starts with "0", so a stored 0 matches nothing and the box is left
 				// unselected.
-				comboBox27.SelectedIndex = comboBox27.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 16].ToString());
+				comboBox27.SelectedIndex = comboBox27.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 16].ToString() + " ");
    			}
 			catch (Exception ex)
 		   	{
@@ -741,7 +741,7 @@ namespace Vyvojove_prostredi_FENVENO
 			}
 			try
    			{
-				comboBox21.SelectedIndex = comboBox21.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 17].ToString());
+				comboBox21.SelectedIndex = comboBox21.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 17].ToString() + " ");
    			}
 			catch (Exception ex)
 		   	{
@@ -760,7 +760,7 @@ namespace Vyvojove_prostredi_FENVENO
 			}
 			try
    			{
-				comboBox22.SelectedIndex = comboBox22.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 18].ToString());
+				comboBox22.SelectedIndex = comboBox22.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 18].ToString() + " ");
    			}
 			catch (Exception ex)
 		   	{
@@ -779,7 +779,7 @@ namespace Vyvojove_prostredi_FENVENO
 			}
 			try
    			{
-				comboBox23.SelectedIndex = comboBox23.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 19].ToString());
+				comboBox23.SelectedIndex = comboBox23.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 19].ToString() + " ");
    			}
 			catch (Exception ex)
 		   	{

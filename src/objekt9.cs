@@ -146,6 +146,7 @@ namespace Vyvojove_prostredi_FENVENO
                 timer1.Stop();
                 timer1.Dispose();
                 this.Dispose();
+                return;
             }
             // textBox1 is hidden and set to "abc" in the designer, so this check depends on that
             // text staying unchanged.
@@ -208,9 +209,9 @@ namespace Vyvojove_prostredi_FENVENO
                         cb1[a].Items.Add((b + 1).ToString() + " " + promene.data.ProvozniHodiny[b]);
                     }
                 }
-                // FindString returns -1 when no item starts with the stored number, which leaves
-                // the picker with no selection.
-                cb1[a].SelectedIndex = cb1[a].FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, a].ToString());
+                // FindString returns -1 when no item starts with the stored number and a space,
+                // which leaves the picker with no selection.
+                cb1[a].SelectedIndex = cb1[a].FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, a].ToString() + " ");
             }
         }
         /// <summary>
@@ -274,7 +275,7 @@ namespace Vyvojove_prostredi_FENVENO
                     }
                 }
                 // A variable source is stored as its address (1..251), not as a list index.
-                comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12].ToString());
+                comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 13] & 192) == 0xC0)
             {
@@ -291,7 +292,7 @@ namespace Vyvojove_prostredi_FENVENO
                         comboBox2.Items.Add((b + 1).ToString() + " " + promene.menuprvky.prvky[b]);
                     }
                 }
-                comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12].ToString());
+                comboBox2.SelectedIndex = comboBox2.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 12].ToString() + " ");
             }
             // Bit 5 of byte 13 drives the cascade picker: "Ne" at index 0, "Ano" at index 1.
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 13] & 32) != 0x00)
@@ -355,7 +356,7 @@ namespace Vyvojove_prostredi_FENVENO
                         comboBox13.Items.Add(b.ToString() + " R" + (b - 0x8D).ToString() + " " + promene.data.nazev[b]);
                     }
                 }
-                comboBox13.SelectedIndex = comboBox13.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14].ToString());
+                comboBox13.SelectedIndex = comboBox13.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14].ToString() + " ");
             }
             if ((promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 15] & 192) == 0xC0)
             {
@@ -370,7 +371,7 @@ namespace Vyvojove_prostredi_FENVENO
                         comboBox13.Items.Add((b + 1).ToString() + " " + promene.menuprvky.prvky[b]);
                     }
                 }
-                comboBox13.SelectedIndex = comboBox13.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14].ToString());
+                comboBox13.SelectedIndex = comboBox13.FindString(promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 14].ToString() + " ");
             }
             prekreslixx = false;
         }
@@ -524,12 +525,10 @@ namespace Vyvojove_prostredi_FENVENO
                             }
                             break;
                     }
+                    promene.obekty.prepoctiobekty9 = false;
                 }
 
             }
-            // This also clears a recalculation request raised elsewhere if one was pending when
-            // this event fired.
-            promene.obekty.prepoctiobekty9 = false;
         }
         /// <summary>
         /// Writes the chosen required-value source back in the encoding of the current mode held in

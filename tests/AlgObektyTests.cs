@@ -184,7 +184,7 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 			{
 				Pomocnik.Pole<RadioButton[]>(okno, "radioButton1")[3].Checked = true;
 				Pomocnik.Zavolej(okno, "Timer3Tick");
-				// The new panel's own defaults raise filechange; showing the object must not.
+				// Showing the object on the panel's own tick must not raise filechange.
 				promene.filechange = false;
 				Pomocnik.Zavolej(okno.groupBox1.Controls[0], "Timer1Tick");
 			}
@@ -246,6 +246,59 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 				Assert.Equal(new[] { " --- ", " --- ", "Blokace výstupů" }, new[] { typy[2].Text, typy[3].Text, typy[4].Text });
 			}
 			Assert.Equal(new byte[] { 0, 0, 83 }, new[] { promene.obekty.parametryobektu[2, 6], promene.obekty.parametryobektu[3, 6], promene.obekty.parametryobektu[4, 6] });
+		}
+
+		[Fact]
+		public void PanelyUkazujiUlozenouPromennouAZavorkyVyrazu()
+		{
+			Pomocnik.Start();
+			// Variable 14 (IN14, not configured) is stored; R1 = 142 is listed and starts with "14".
+			promene.data.nazev[142] = "Teplota";
+			int[] typy = { 3, 8, 9 };
+			for (int i = 1; i < 4; i++)
+			{
+				promene.obekty.cisloobektu[i] = typy[i - 1];
+				promene.obekty.parametryobektu[i, 0] = 14;
+				promene.obekty.parametryobektu[i, 1] = 0x80;
+			}
+			// Type 3: every comparison "=", joins OR, brackets "(A) (B C) (D)".
+			foreach (int b in new[] { 3, 7, 11, 15 })
+				promene.obekty.parametryobektu[1, b] = 0x08;
+			promene.obekty.parametryobektu[1, 19] = 2;
+			using (alg_obekty okno = Otevri(0))
+			{
+				// Operand A1 of type 3 and 8, output 1 of type 9: 14 is not listed, so nothing is selected.
+				Control panel = Vyber(okno, 1, null);
+				Assert.Equal(-1, Pomocnik.Pole<ComboBox>(panel, "comboBox2").SelectedIndex);
+				Assert.Equal("Výsledek: if( (A1=A2) OR (B1=B2 OR C1=C2) OR (D1=D2) )", Pomocnik.Pole<Label>(panel, "label12").Text);
+				panel = Vyber(okno, 2, panel);
+				Assert.Equal(-1, Pomocnik.Pole<ComboBox>(panel, "comboBox2").SelectedIndex);
+				panel = Vyber(okno, 3, panel);
+				Assert.Equal(-1, Pomocnik.Pole<ComboBox[]>(panel, "cb1")[0].SelectedIndex);
+			}
+		}
+
+		[Fact]
+		public void EkvitermaExponentKonstantouSeNeposouva()
+		{
+			Pomocnik.Start();
+			// N as a constant 3.00: list index 201 in comboBox26, 200 in the graph's comboBox24.
+			promene.obekty.cisloobektu[1] = 10;
+			promene.obekty.parametryobektu[1, 17] = 201;
+			promene.obekty.parametryobektu[1, 18] = 0x40;
+			using (alg_obekty okno = Otevri(0))
+			{
+				Control panel = Vyber(okno, 1, null);
+				ComboBox graf = Pomocnik.Pole<ComboBox>(panel, "comboBox24");
+				ComboBox n = Pomocnik.Pole<ComboBox>(panel, "comboBox26");
+				// 3.50 picked in the graph, then the last value 7.54 in the parameter list.
+				graf.SelectedIndex = 250;
+				Assert.Equal(new[] { 250, 251 }, new[] { graf.SelectedIndex, n.SelectedIndex });
+				Assert.Equal(new byte[] { 251, 0x40 }, new[] { promene.obekty.parametryobektu[1, 17], promene.obekty.parametryobektu[1, 18] });
+				n.SelectedIndex = 655;
+				Assert.Equal(new[] { 654, 655 }, new[] { graf.SelectedIndex, n.SelectedIndex });
+			}
+			Assert.Equal(new byte[] { 0x8f, 0x42 }, new[] { promene.obekty.parametryobektu[1, 17], promene.obekty.parametryobektu[1, 18] });
 		}
 
 		static byte[] Parametry(int objekt, int pocet)
