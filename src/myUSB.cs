@@ -80,9 +80,9 @@ namespace Vyvojove_prostredi_FENVENO
             public static byte krdles = 0;
             public static int pocet = 0;
             /// <summary>
-            /// Number of the last data record saved. Not the same field as IndexPaketu.
+            /// Number of the last data record saved.
             /// </summary>
-            public static int IndexPacketu = 0;
+            public static int IndexZaznamu = 0;
             public static int timtickProPrvniPacket = 0;
             /// <summary>
             /// Schedule image of 200 * 7 * 10 * 6 = 84000 bytes. The rest of the array is not used
@@ -328,7 +328,7 @@ namespace Vyvojove_prostredi_FENVENO
                                         textBox1.Text += System.Environment.NewLine;
                                         // Example: index 700 shows 700 / 14 = 50.0000 %, and index
                                         // 1400 gives 100.
-                                        textBox1.Text += "Hotovo: " + ((float)(IndexPaketu / 14f)).ToString("0.0000") + "%";//procent nahrano
+                                        textBox1.Text += "Hotovo: " + (IndexPaketu / 14f).ToString("0.0000") + "%";//procent nahrano
                                         progressBar1.Value = IndexPaketu / 14;//nové zobrazení procent nahráno
 
                                         IndexPaketu++;
@@ -402,17 +402,17 @@ namespace Vyvojove_prostredi_FENVENO
                                     // 1..7 hold IndexPaketu modulo 128. Example: IndexPaketu 130
                                     // gives 1 | (260 & 0xff) = 5. The device echoes the index, and
                                     // a match is tested as (byte0 >> 1) == (IndexPaketu & 0x7f).
-                                    USBdataOut[0] = (byte)(((byte)1) | ((byte)((byte)(IndexPaketu << 1) & 0xff)));
+                                    USBdataOut[0] = (byte)(1 | ((IndexPaketu << 1) & 0xff));
                                     USBwrite64();
                                 }
                                 if (IndexPaketu == 0 && USBdataInBuf[0] == 0 && USBdataInBuf[1] == 1) //potvrzení 0. paketu a spuštění přenosu dat
                                 {
                                     IndexPaketu = 1;
                                 }
-                                USBdataOut[0] = (byte)(((byte)1) | ((byte)((byte)(IndexPaketu << 1) & 0xff)));
+                                USBdataOut[0] = (byte)(1 | ((IndexPaketu << 1) & 0xff));
 
                                 USBwrite64();
-                                timer1.Interval = 20;
+                                timer1.Interval = TimInterval1;
                                 break;
 
                             //-----------+
@@ -425,7 +425,7 @@ namespace Vyvojove_prostredi_FENVENO
                                     {
                                         textBox1.Text = "Zápis časového programu do FENVENO";
                                         textBox1.Text += System.Environment.NewLine;
-                                        textBox1.Text += "Hotovo: " + ((float)(IndexPaketu / 14f)).ToString("0.0000") + "%";
+                                        textBox1.Text += "Hotovo: " + (IndexPaketu / 14f).ToString("0.0000") + "%";
                                         progressBar1.Value = IndexPaketu / 14;//nové zobrazení procent nahráno
 
 
@@ -441,7 +441,7 @@ namespace Vyvojove_prostredi_FENVENO
                                                 USBdataOut[i * 6 + ii + 1] = CasProg[(IndexPaketu - 1) * 60 - 60 + i * 6 + ii];
                                             }//uložení paketu do nuloveho pole
                                         }
-                                        USBdataOut[0] = (byte)(((byte)1) | ((byte)((byte)(IndexPaketu << 1) & 0xff)));
+                                        USBdataOut[0] = (byte)(1 | ((IndexPaketu << 1) & 0xff));
                                         // Indexes 2..1401 carry CasProg from (index - 2) * 60,
                                         // which is exactly 1400 * 60 = 84000 bytes, the size
                                         // Button4Click encodes.
@@ -468,8 +468,8 @@ namespace Vyvojove_prostredi_FENVENO
                                 if (IndexPaketu == 0 && USBdataInBuf[0] == 0 && USBdataInBuf[1] == 2) //potvrzení 0. paketu a spuštění přenosu dat
                                 {
                                     IndexPaketu = 1;
-                                    USBdataOut[0] = (byte)(((byte)1) | ((byte)((byte)(IndexPaketu << 1) & 0xff)));
-                                    timer1.Interval = 20;
+                                    USBdataOut[0] = (byte)(1 | ((IndexPaketu << 1) & 0xff));
+                                    timer1.Interval = TimInterval1;
                                 }
 
                                 USBwrite64();
@@ -513,15 +513,15 @@ namespace Vyvojove_prostredi_FENVENO
                                             USBwrite64();
                                         }
                                     }
-                                    USBdataOut[0] = (byte)(((byte)1) | ((byte)((byte)(IndexPaketu << 1) & 0xff)));
+                                    USBdataOut[0] = (byte)(1 | ((IndexPaketu << 1) & 0xff));
 
                                 }
                                 if ((USBdataInBuf[0] == 0) && (USBdataInBuf[1] == 3)) //potvrzení 0. paketu a spuštění přenosu dat
                                 {
                                     IndexPaketu = 1;
-                                    USBdataOut[0] = (byte)(((byte)1) | ((byte)((byte)(IndexPaketu << 1) & 0xff)));
+                                    USBdataOut[0] = (byte)(1 | ((IndexPaketu << 1) & 0xff));
                                     ux = 0;
-                                    timer1.Interval = 20;
+                                    timer1.Interval = TimInterval1;
                                 }
                                 USBwrite64();
                                 break;
@@ -561,14 +561,14 @@ namespace Vyvojove_prostredi_FENVENO
                                             USBwrite64();
                                         }
                                     }
-                                    USBdataOut[0] = (byte)(((byte)1) | ((byte)((byte)(IndexPaketu << 1) & 0xff)));
+                                    USBdataOut[0] = (byte)(1 | ((IndexPaketu << 1) & 0xff));
                                 }
                                 if ((USBdataInBuf[0] == 0) && (USBdataInBuf[1] == 4)) //potvrzení 0. paketu a spuštění přenosu dat
                                 {
                                     IndexPaketu = 1;
-                                    USBdataOut[0] = (byte)(((byte)1) | ((byte)((byte)(IndexPaketu << 1) & 0xff)));
+                                    USBdataOut[0] = (byte)(1 | ((IndexPaketu << 1) & 0xff));
                                     ux = 0;
-                                    timer1.Interval = 20;
+                                    timer1.Interval = TimInterval1;
                                 }
                                 USBwrite64();
                                 break;
@@ -582,16 +582,16 @@ namespace Vyvojove_prostredi_FENVENO
                                     textBox1.Text = "Ukládání dat z MMC FENVENO";
                                     textBox1.Text += System.Environment.NewLine;
                                     // MnozstviDat is the expected number of records and
-                                    // IndexPacketu the last record number saved. Example: 2880 and
+                                    // IndexZaznamu the last record number saved. Example: 2880 and
                                     // 1440 show 50.0000 %. The bar is updated before the echo is
                                     // checked.
-                                    textBox1.Text += "Hotovo: " + (100f - (((float)MnozstviDat - (float)IndexPacketu) * 100f) / (float)MnozstviDat).ToString("0.0000") + "%";
+                                    textBox1.Text += "Hotovo: " + (100f - (((float)MnozstviDat - (float)IndexZaznamu) * 100f) / (float)MnozstviDat).ToString("0.0000") + "%";
                                     // Keeps the value within the bar's 0..100 range once more
                                     // records arrive than were estimated. An estimate of 0 (end
                                     // date the day before the start) leaves the bar as it is.
-                                    if (MnozstviDat != 0 && (100 - (MnozstviDat - IndexPacketu) * 100 / MnozstviDat) < 101)//omezeni 100% v tabulce progressbar
+                                    if (MnozstviDat != 0 && (100 - (MnozstviDat - IndexZaznamu) * 100 / MnozstviDat) < 101)//omezeni 100% v tabulce progressbar
                                     {
-                                        progressBar1.Value = 100 - (MnozstviDat - IndexPacketu) * 100 / MnozstviDat;//nové zobrazení procent nahráno
+                                        progressBar1.Value = 100 - (MnozstviDat - IndexZaznamu) * 100 / MnozstviDat;//nové zobrazení procent nahráno
                                     }
                                     if ((USBdataInBuf[0] >> 1) == (IndexPaketu & 0x7f))
                                     {
@@ -615,24 +615,24 @@ namespace Vyvojove_prostredi_FENVENO
                                             pocet = 0;
                                             IndexPaketu = 1;
 
-                                            byte uzDulezitaOstatniid = 1;
+                                            byte konecDat = 1;
                                             // A block whose bytes 32..509 are all 4 is the
                                             // end-of-data marker, not a record.
                                             for (int ie = 32; ie < 510; ie++)
                                             {
-                                                if (USBdataIn[ie] != (byte)4) uzDulezitaOstatniid = 0;
+                                                if (USBdataIn[ie] != (byte)4) konecDat = 0;
                                             }
 
-                                            if (uzDulezitaOstatniid == 0) 
+                                            if (konecDat == 0) 
                                             {
                                                 // Record number, big-endian in bytes 22..25.
                                                 // Example: 00 00 01 02 is 258. Only the record
                                                 // following the last saved one is written. Any other
                                                 // block is dropped without being written, and the
                                                 // next block is still requested.
-                                                if ((IndexPacketu + 1) == ((USBdataIn[22] << 24) | (USBdataIn[23] << 16) | (USBdataIn[24] << 8) | (USBdataIn[25]))) //je prijaty paket ten co se cekal?
+                                                if ((IndexZaznamu + 1) == ((USBdataIn[22] << 24) | (USBdataIn[23] << 16) | (USBdataIn[24] << 8) | (USBdataIn[25]))) //je prijaty paket ten co se cekal?
                                                 {
-                                                    IndexPacketu = (USBdataIn[22] << 24) | (USBdataIn[23] << 16) | (USBdataIn[24] << 8) | (USBdataIn[25]);
+                                                    IndexZaznamu = (USBdataIn[22] << 24) | (USBdataIn[23] << 16) | (USBdataIn[24] << 8) | (USBdataIn[25]);
                                                     for (int i = 0; i < 31; i++)
                                                     {
                                                         // Header bytes 1..30 of the record go back to the
@@ -691,7 +691,7 @@ namespace Vyvojove_prostredi_FENVENO
                                                         // of the range resumes at it). Leaves Timer1Tick
                                                         // without the acknowledgement at the end of this case.
                                                         // The block state is already reset.
-                                                        IndexPacketu--;
+                                                        IndexZaznamu--;
                                                         textBox1.Text = "Chyba při ukládání dat: " + ex.Message;
                                                         return;
                                                     }
@@ -704,7 +704,7 @@ namespace Vyvojove_prostredi_FENVENO
                                                 System.Media.SystemSounds.Hand.Play();
                                                 zacatekkomunikace = false;
                                                 UkazatelNaZapisDat = 0;
-                                                IndexPacketu = 0;
+                                                IndexZaznamu = 0;
                                                 textBox1.Text = "Data jsou uložena.";
                                                 progressBar1.Value = 100;//nové zobrazení procent nahráno
                                                 for (int ii = 0; ii < 1024; ii++)
@@ -714,7 +714,7 @@ namespace Vyvojove_prostredi_FENVENO
 
                                                 }
                                                 zacatekkomunikace = false;
-                                                IndexPacketu = 0;
+                                                IndexZaznamu = 0;
                                                 ux = 0;
                                                 prikazUSB = 0;
                                                 USBwrite64();
@@ -723,14 +723,14 @@ namespace Vyvojove_prostredi_FENVENO
                                             }
                                         }
                                     }
-                                    USBdataOut[0] = (byte)(((byte)1) | ((byte)((byte)(IndexPaketu << 1) & 0xff)));
+                                    USBdataOut[0] = (byte)(1 | ((IndexPaketu << 1) & 0xff));
                                 }
                                 if ((USBdataInBuf[0] == 0) && (USBdataInBuf[1] == 5)) //potvrzení 0. paketu a spuštění přenosu dat
                                 {
                                        
                                     
                                     IndexPaketu = 1;
-                                    USBdataOut[0] = (byte)(((byte)1) | ((byte)((byte)(IndexPaketu << 1) & 0xff)));
+                                    USBdataOut[0] = (byte)(1 | ((IndexPaketu << 1) & 0xff));
                                     ux = 0;
                                     // Downloads poll at 10 ms. The other transfers use 20 ms.
                                     timer1.Interval = 10;
@@ -863,7 +863,7 @@ namespace Vyvojove_prostredi_FENVENO
                                 }//doba
                                 for (int ciferblat = 4; ciferblat < 6; ciferblat++)//teploty
                                 {
-                                    CasProg[ux] = (byte)promene.CasovyProgram.CasovyProgramHodnoty[dny, deseti_minuty, minuty, ciferblat];
+                                    CasProg[ux] = promene.CasovyProgram.CasovyProgramHodnoty[dny, deseti_minuty, minuty, ciferblat];
                                     ux++;
                                 }
                             }
