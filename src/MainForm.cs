@@ -84,7 +84,7 @@ namespace Vyvojove_prostredi_FENVENO
         				{
         					break;
         				}
-        				promene.polenacitanehosouboru[a]=Convert.ToByte(br.ReadByte());
+        				promene.polenacitanehosouboru[a]=br.ReadByte();
         				a++;
         				b++;
          			}
@@ -302,7 +302,7 @@ namespace Vyvojove_prostredi_FENVENO
         			// polenacitanehosouboru throws inside the try, and the method returns.
         			while(b<fs.Length)
         			{
-        				promene.polenacitanehosouboru[a]=Convert.ToByte(br.ReadByte());
+        				promene.polenacitanehosouboru[a]=br.ReadByte();
         				a++;
         				b++;
          			}
