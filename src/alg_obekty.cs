@@ -221,15 +221,15 @@ namespace Vyvojove_prostredi_FENVENO
                     case 1:
                         promene.obekty.prepoctiobekty1 = true;
                         promene.obekty.prekreslovaniobektu = 1;
-                        objekt1 UserControl1 = new objekt1();
-                        groupBox1.Controls.Add(UserControl1);
+                        objekt1 uzivatelu1 = new objekt1();
+                        groupBox1.Controls.Add(uzivatelu1);
                         break;
 
                     case 2:
                         promene.obekty.prepoctiobekty2 = true;
                         promene.obekty.prekreslovaniobektu = 2;
-                        objekt2 UserControl2 = new objekt2();
-                        groupBox1.Controls.Add(UserControl2);
+                        objekt2 uzivatelu2 = new objekt2();
+                        groupBox1.Controls.Add(uzivatelu2);
                         break;
 
                     case 3:
@@ -290,23 +290,23 @@ namespace Vyvojove_prostredi_FENVENO
                     case 12:
                         promene.obekty.prepoctiobekty4 = true;
                         promene.obekty.prekreslovaniobektu = 4;
-                        objekt4 forController2 = new objekt4();
-                        forController2.l1[0].Text = "! desetiny !";
-                        forController2.l1[1].Text = "desetiny";
-                        forController2.l1[2].Text = "desetiny";
-                        forController2.l1[3].Text = "desetiny";
-                        forController2.l1[4].Text = "celá čísla";
-                        forController2.l1[5].Text = "celá čísla";
-                        forController2.l1[6].Text = "celá čísla";
-                        forController2.l1[7].Text = "celá čísla";
-                        forController2.l1[8].Text = "celá čísla";
-                        groupBox1.Controls.Add(forController2);
+                        objekt4 uzivatelu12 = new objekt4();
+                        uzivatelu12.l1[0].Text = "! desetiny !";
+                        uzivatelu12.l1[1].Text = "desetiny";
+                        uzivatelu12.l1[2].Text = "desetiny";
+                        uzivatelu12.l1[3].Text = "desetiny";
+                        uzivatelu12.l1[4].Text = "celá čísla";
+                        uzivatelu12.l1[5].Text = "celá čísla";
+                        uzivatelu12.l1[6].Text = "celá čísla";
+                        uzivatelu12.l1[7].Text = "celá čísla";
+                        uzivatelu12.l1[8].Text = "celá čísla";
+                        groupBox1.Controls.Add(uzivatelu12);
                         break;
                     case 13:
                         promene.obekty.prepoctiobekty13 = true;
                         promene.obekty.prekreslovaniobektu = 13;
-                        objekt13 forController3 = new objekt13();
-                        groupBox1.Controls.Add(forController3);
+                        objekt13 uzivatelu13 = new objekt13();
+                        groupBox1.Controls.Add(uzivatelu13);
                         break;
 
                 }

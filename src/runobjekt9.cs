@@ -36,11 +36,11 @@ namespace Vyvojove_prostredi_FENVENO
                         break;
                     case 2:
                         // io
-                        g = ((int)promene.simulace.promene[g]);
+                        g = promene.simulace.promene[g];
                         break;
                     case 3:
                         // mereni
-                        g = ((int)promene.simulace.nastavovanehodnoty[g-1]);
+                        g = promene.simulace.nastavovanehodnoty[g-1];
                         break;
                 }
             }
@@ -60,19 +60,19 @@ namespace Vyvojove_prostredi_FENVENO
                         break;
                     case 2:
                         // io
-                        i = ((int)promene.simulace.promene[i]);
+                        i = promene.simulace.promene[i];
                         break;
                     case 3:
                         // mereni
-                        i = ((int)promene.simulace.nastavovanehodnoty[i-1]);
+                        i = promene.simulace.nastavovanehodnoty[i-1];
                         break;
                 }
             }
 
             // Dead band is stored in tenths, so a parameter of 5 gives 50.
-            int k = promene.obekty.parametryobektu[a, 16] * 10;
-            int l = promene.obekty.parametryobektu[a, 17];
-            int m = promene.obekty.parametryobektu[a, 18] + (promene.obekty.parametryobektu[a, 19] << 8);
+            int hystereze = promene.obekty.parametryobektu[a, 16] * 10;
+            int zesileni = promene.obekty.parametryobektu[a, 17];
+            int perioda = promene.obekty.parametryobektu[a, 18] + (promene.obekty.parametryobektu[a, 19] << 8);
 
             // Up to five chained objects of six outputs each fill the 30 slots; bit 5 of parameter
             // 13 continues the chain, advancing a so timing uses the last object.
@@ -92,17 +92,17 @@ namespace Vyvojove_prostredi_FENVENO
                 else break;
             }
 
-            // The step runs only once the counter reaches period m; otherwise it just counts up.
-            if (promene.simulace.casovaniobektu[a] >= m)
+            // The step runs only once the counter reaches perioda; otherwise it just counts up.
+            if (promene.simulace.casovaniobektu[a] >= perioda)
             {
                 promene.simulace.casovaniobektu[a] = 1;
 
                 if (g != 0 && i != 0)
                 {
-                    // Only error beyond the dead band counts: with g=1000, i=900, k=50 and l=10, c
+                    // Only error beyond the dead band counts: with g=1000, i=900, hystereze=50 and zesileni=10, c
                     // = 25*10*100/655 = 38.
-                    if ((g - k) > i) c += ((g - i - k) / 2) * l * 100 / 655;
-                    if ((g + k) < i) c += ((g - i + k) / 2) * l * 100 / 655;
+                    if ((g - hystereze) > i) c += ((g - i - hystereze) / 2) * zesileni * 100 / 655;
+                    if ((g + hystereze) < i) c += ((g - i + hystereze) / 2) * zesileni * 100 / 655;
                 }
 
                 uint z = (c > 0) ? uint.MaxValue : 0;
