@@ -635,19 +635,19 @@ namespace Vyvojove_prostredi_FENVENO
 			{
 			System.Text.Encoding ascii = System.Text.Encoding.ASCII;
 			int i;
-			char[] delka; 
+			char[] znaky; 
 			
 			// Pads the first 100 entries with 32, so short strings read as trailing spaces in
 			// every slot.
 			for (i=0;i<100;i++) CharArray[i]=32;
 			
 			
-			delka= retezec.ToCharArray();
+			znaky= retezec.ToCharArray();
 			
-			for (i=0;i<delka.Length;i++)
+			for (i=0;i<znaky.Length;i++)
 				{
-				CharArray[i]=delka[i];
-				switch (delka[i])
+				CharArray[i]=znaky[i];
+				switch (znaky[i])
 						{
 						case 'ě': CharArray[i]=127; break;
 						case 'Ě': CharArray[i]=128; break;
@@ -675,7 +675,7 @@ namespace Vyvojove_prostredi_FENVENO
 						// A space inside the text becomes 0, while the padding after the text
 						// stays 32. Both read back as a space in prepoctimojiascii.
 						case ' ': CharArray[i]=0; break;
-						default : CharArray[i]=delka[i];break;
+						default : CharArray[i]=znaky[i];break;
 						}
 				// Any character above 255 without a mapping is clamped to 255. This keeps the byte
 				// casts in the callers from wrapping.

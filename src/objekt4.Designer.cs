@@ -236,16 +236,16 @@ namespace Vyvojove_prostredi_FENVENO
         #endregion
         public int vratcislo(string ss)
         {
-        	char [] jj = ss.ToCharArray();
-        	int k = 0,l;
-        	for(int i=0;i<jj.Length;i++)
+        	char [] znaky = ss.ToCharArray();
+        	int delka = 0,cislo;
+        	for(int i=0;i<znaky.Length;i++)
         	{
-        		if(jj[i] != ' ') k++;
+        		if(znaky[i] != ' ') delka++;
         		else break;
         	}
-        	l = 0;
-        	if(k != 0) l = Convert.ToInt32(ss.Remove(k));
-        	return l;
+        	cislo = 0;
+        	if(delka != 0) cislo = Convert.ToInt32(ss.Remove(delka));
+        	return cislo;
         }
         #region udalosti
 		void Timer1Tick(object sender, EventArgs e)

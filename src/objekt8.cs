@@ -797,16 +797,16 @@ namespace Vyvojove_prostredi_FENVENO
 		public int vratcislo(string ss)
 		{       
 		    char[] c = ss.ToCharArray();
-		    int slct = 0;
+		    int delka = 0;
 		    for (int i = 0; i < c.Length; i++)
 		    {
 		        if (c[i] == ' ') break;
-		        slct++;
+		        delka++;
 		    }           
-		    int showInt = 0;
-		    // Remove(slct) keeps the first slct characters, which is the leading number.
-		    if (slct > 0) showInt = Convert.ToInt32(ss.Remove(slct));
-		    return showInt;
+		    int cislo = 0;
+		    // Remove(delka) keeps the first delka characters, which is the leading number.
+		    if (delka > 0) cislo = Convert.ToInt32(ss.Remove(delka));
+		    return cislo;
 		}
 		#endregion
 

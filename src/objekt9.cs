@@ -427,22 +427,22 @@ namespace Vyvojove_prostredi_FENVENO
             prodleva = promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 18] |
                 promene.obekty.parametryobektu[promene.obekty.vybranyobjekt, 19] << 8;
             
-            int p1 = 0, p2 = 0, p3 = 0;
-            // Example: 3725 s gives p1 = 1 h, p2 = 2 min, p3 = 5 s.
-            p1 = prodleva / 3600;
-            p2 = (prodleva - p1*3600) / 60;
-            p3 = prodleva - p1 * 3600 - p2 * 60;
+            int hodiny = 0, minuty = 0, sekundy = 0;
+            // Example: 3725 s gives hodiny = 1, minuty = 2, sekundy = 5.
+            hodiny = prodleva / 3600;
+            minuty = (prodleva - hodiny*3600) / 60;
+            sekundy = prodleva - hodiny * 3600 - minuty * 60;
             // Stored values above 64799 s would give more than 17 hours. Clamping keeps each index
             // inside its list so the assignment cannot throw.
-            if (p3 > 59) p3 = 59;
-            if (p2 > 59) p2 = 59;
-            if (p1 > 17) p1 = 17;
-            if (p3 < 0) p3 = 0;
-            if (p2 < 0) p2 = 0;
-            if (p1 < 0) p1 = 0;
-            comboBox27.SelectedIndex = p3;
-            comboBox28.SelectedIndex = p2;
-            comboBox29.SelectedIndex = p1;
+            if (sekundy > 59) sekundy = 59;
+            if (minuty > 59) minuty = 59;
+            if (hodiny > 17) hodiny = 17;
+            if (sekundy < 0) sekundy = 0;
+            if (minuty < 0) minuty = 0;
+            if (hodiny < 0) hodiny = 0;
+            comboBox27.SelectedIndex = sekundy;
+            comboBox28.SelectedIndex = minuty;
+            comboBox29.SelectedIndex = hodiny;
         }
         /// <summary>
         /// Switching the required-value mode resets the source to 0 and refills comboBox2 for the
