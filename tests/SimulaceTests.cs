@@ -8,16 +8,16 @@ namespace Vyvojove_prostredi_FENVENO.Tests
 	public class SimulaceTests
 	{
 		// Operand in columns p, p+1: index, source in bits 6-7 (1 constant, 2 variable, 3 set value).
-		static void Operand(int obj, int p, int zdroj, int index)
+		static void Operand(int objekt, int p, int zdroj, int index)
 		{
-			promene.obekty.parametryobektu[obj, p] = (byte)(index & 0xFF);
-			promene.obekty.parametryobektu[obj, p + 1] = (byte)((zdroj << 6) | (index >> 8));
+			promene.obekty.parametryobektu[objekt, p] = (byte)(index & 0xFF);
+			promene.obekty.parametryobektu[objekt, p + 1] = (byte)((zdroj << 6) | (index >> 8));
 		}
 
-		static void Objekt(int obj, int typ, int vystup)
+		static void Objekt(int objekt, int typ, int vystup)
 		{
-			promene.obekty.cisloobektu[obj] = typ;
-			promene.obekty.parametryobektu[obj, 18] = (byte)vystup;
+			promene.obekty.cisloobektu[objekt] = typ;
+			promene.obekty.parametryobektu[objekt, 18] = (byte)vystup;
 		}
 
 		[Fact]
