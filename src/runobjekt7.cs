@@ -38,7 +38,7 @@ namespace Vyvojove_prostredi_FENVENO
             }
 
             int vystupni_pin = promene.obekty.parametryobektu[i, 18];
-            int effektivni_nejvyssi = 32768;
+            int effektivni_soucet = 32768;
 
             for (int n = 0; n < 5; n++) // pro prvních +
             {
@@ -46,9 +46,9 @@ namespace Vyvojove_prostredi_FENVENO
                 {
                     // For example, starting at 32768 with x = 40000, the value becomes 40000. A
                     // further x = 60000 would exceed the limit and clamp to 65535.
-                    if (effektivni_nejvyssi + x[n] - 32768 > 65535) { effektivni_nejvyssi = 65535; }  //max efektivni
-                    else if (effektivni_nejvyssi + x[n] - 32768 < 1) { effektivni_nejvyssi = 1; }     //min efektovni
-                    else { effektivni_nejvyssi = effektivni_nejvyssi+(x[n] - 32768); }                      
+                    if (effektivni_soucet + x[n] - 32768 > 65535) { effektivni_soucet = 65535; }  //max efektivni
+                    else if (effektivni_soucet + x[n] - 32768 < 1) { effektivni_soucet = 1; }     //min efektovni
+                    else { effektivni_soucet = effektivni_soucet+(x[n] - 32768); }                      
                 }
             }
 
@@ -57,17 +57,17 @@ namespace Vyvojove_prostredi_FENVENO
                 if (x[n] > 0)
                 {
                     // The mirrored step for inputs 5..8 clamps to the same 1..65535.
-                    if (effektivni_nejvyssi +32768 - x[n] < 1) { effektivni_nejvyssi = 1; }  //min efektovni
-                    else if (effektivni_nejvyssi + 32768 - x[n] > 65535) { effektivni_nejvyssi = 65535; }     //max efektivni
-                    else { effektivni_nejvyssi = effektivni_nejvyssi + (32768 - x[n]); }
+                    if (effektivni_soucet +32768 - x[n] < 1) { effektivni_soucet = 1; }  //min efektovni
+                    else if (effektivni_soucet + 32768 - x[n] > 65535) { effektivni_soucet = 65535; }     //max efektivni
+                    else { effektivni_soucet = effektivni_soucet + (32768 - x[n]); }
                 }
             }
 
             // This final clamp repeats the bounds for the whole result, after both loops.
-            if (effektivni_nejvyssi < 0 ) effektivni_nejvyssi = 0;
-            if (effektivni_nejvyssi > 65535) effektivni_nejvyssi = 65535;
+            if (effektivni_soucet < 0 ) effektivni_soucet = 0;
+            if (effektivni_soucet > 65535) effektivni_soucet = 65535;
 
-            promene.simulace.promene[vystupni_pin] = effektivni_nejvyssi;
+            promene.simulace.promene[vystupni_pin] = effektivni_soucet;
 
             for (int n = 0; n < 9; n++)
             {
